@@ -794,7 +794,7 @@ namespace norlaVo
             GraphicsDevice.Clear(Color.Black);
 
             // Begin drawing
-            spriteBatch.Begin(SpriteBlendMode.AlphaBlend);
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
             // Exactly one screen is drawn for each state. A state with no case draws only the
             // black clear and any debug overlays.
@@ -897,7 +897,7 @@ namespace norlaVo
             {
                 if (Gamer.SignedInGamers[PlayerIndex.One] != null && (Gamer.SignedInGamers[PlayerIndex.One].Gamertag.Equals("devtester1") || (Gamer.SignedInGamers[PlayerIndex.One].Gamertag.Equals("devtester2"))))
                 {
-                    if (dalvizoDebugModeIsOn)
+                    if (philsDebugModeIsOn)
                     {
                         drawText("blah = " + blah, Color.White, 30, 30);
                     

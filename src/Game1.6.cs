@@ -18,8 +18,6 @@ namespace norlaVo
     /// </summary>
     public partial class Game1 : Microsoft.Xna.Framework.Game
     {
-        List<string> tempPlayerName;
-
         /// <summary>
         /// Credits screen input. Back or B returns to options; the two debug flags flip only on the
         /// frame a button or key goes down, so holding them does not make them toggle back and

@@ -977,10 +977,10 @@ namespace norlaVo
 
             // The alpha is clamped to 0..255 before the byte cast, so fade values outside that
             // range stay fully clear or fully solid instead of wrapping around.
-            spriteBatch.Draw(teamQuavifenTex, new Rectangle(300, 300, teamQuavifenTex.Width, teamQuavifenTex.Height), new Color(255, 255, 255, (byte)MathHelper.Clamp(alphaColour, 0, 255)));
+            spriteBatch.Draw(teamQuavifenTex, new Rectangle(300, 300, teamQuavifenTex.Width, teamQuavifenTex.Height), new Color((byte)255, (byte)255, (byte)255, (byte)MathHelper.Clamp(alphaColour, 0, 255)));
             // The "presents" image uses its own alpha, alphaColour2, so it can fade in separately
             // from the team logo.
-            spriteBatch.Draw(presentsTex, new Rectangle(490, 450, presentsTex.Width, presentsTex.Height), new Color(255, 255, 255, (byte)MathHelper.Clamp(alphaColour2, 0, 255)));
+            spriteBatch.Draw(presentsTex, new Rectangle(490, 450, presentsTex.Width, presentsTex.Height), new Color((byte)255, (byte)255, (byte)255, (byte)MathHelper.Clamp(alphaColour2, 0, 255)));
 
         
         }

@@ -5,11 +5,6 @@ namespace norlaVo
 {
     public partial class Game1
     {
-        SpriteBatch spriteBatch;
-        Texture2D pauseMenuTex;
-
-        int pauseChoice;
-
         /// <summary>
         /// Draws the seven pause options top to bottom, with the one at index pauseChoice drawn
         /// larger, silver and tilted. Only values 0 to 6 draw anything; any other value leaves the

@@ -451,6 +451,8 @@ namespace norlaVo
             // Created before base.Initialize so that it exists before LoadContent and the first
             // Update run.
             networkHelper = new NetworkHelper();
+            SignedInGamer.SignedIn += SignedInGamer_SignedIn;
+            SignedInGamer.SignedOut += SignedInGamer_SignedOut;
                       
             // base.Initialize triggers LoadContent, so everything LoadContent and later code read
             // must be created above this call.
