@@ -62,7 +62,7 @@ namespace norlaVo
                             {
                                 // The Q key forces a send even when nothing is pending.
                                 // mergeInProgress is set before sending, which blocks reading
-                                // incoming data until a packet from a remote gamer is merged and
+                                // incoming data until SendScores has sent the packet and
                                 // clears the flag.
                                 if ((somethingToSend && !mergeInProgress) || (keyboard.IsKeyDown(Keys.Q) && oldKeyboard.IsKeyUp(Keys.Q)))
                                 {
@@ -79,8 +79,8 @@ namespace norlaVo
                             //reads and processes data
                             LocalNetworkGamer localPlayer = networkHelper.session.LocalGamers[0];
 
-                            // Incoming packets are left queued while our own send is awaiting a
-                            // reply. They are read on a later frame once mergeInProgress is false.
+                            // Incoming packets are left queued while a send or merge has left
+                            // mergeInProgress set. They are read on a later frame once it is false.
                             if (!mergeInProgress)
                             {
                                 try
