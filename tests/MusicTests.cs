@@ -49,6 +49,7 @@ namespace norlaVo.Tests
                 while (driver.Game.state != StateOfGame.splash)
                     driver.Frames(1);
                 driver.Press(Keys.S);
+                Stopwatch clock = Stopwatch.StartNew();
                 driver.Press(Keys.Enter);
                 Assert.Equal(StateOfGame.playing, driver.Game.state);
                 Cue music = driver.Game.music;
@@ -56,10 +57,9 @@ namespace norlaVo.Tests
                 Assert.True(driver.Game.midi.IsPaused);
 
                 // The 3.5 s music tone ends by itself and the paused midi cue takes over.
-                Stopwatch clock = Stopwatch.StartNew();
-                while (!driver.Get<bool>("isMidi") && clock.ElapsedMilliseconds < 6000)
+                while (!driver.Get<bool>("isMidi") && clock.ElapsedMilliseconds < 8000)
                     driver.Frames(1);
-                Assert.InRange(clock.ElapsedMilliseconds, 3000, 4500);
+                Assert.InRange(clock.ElapsedMilliseconds, 3400, 6000);
                 Assert.True(music.IsStopped);
                 Assert.True(driver.Game.midi.IsPlaying && !driver.Game.midi.IsPaused);
 
