@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -21,6 +22,10 @@ namespace norlaVo.Tests
         public GameDriver()
         {
             Environment.SetEnvironmentVariable("NORLAVO_STORAGE", SaveFolder);
+            // MonoGame closes OpenAL with the last game but remembers it as opened: let the next
+            // game open it again.
+            FieldInfo sound = typeof(SoundEffect).GetField("_systemState", All);
+            sound.SetValue(null, Enum.ToObject(sound.FieldType, 0));
             Game = new Game1();
             held = (List<Keys>)typeof(Keyboard).GetField("_keys", All).GetValue(null);
             Game.RunOneFrame();

@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.Reflection;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -8,16 +7,6 @@ namespace norlaVo.Tests
 {
     public class MusicTests
     {
-        // MonoGame's Game.Dispose closes OpenAL but leaves SoundEffect marked initialized, so a
-        // later game in the same process loads its wave bank without a sound device. Marking it
-        // uninitialized makes the next game's wave bank open OpenAL again.
-        static GameDriver NewDriver()
-        {
-            FieldInfo state = typeof(SoundEffect).GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static);
-            state.SetValue(null, System.Enum.ToObject(state.FieldType, 0));
-            return new GameDriver();
-        }
-
         static void Press(GameDriver driver, Keys key, int times)
         {
             for (int i = 0; i < times; i++)
@@ -44,7 +33,7 @@ namespace norlaVo.Tests
         public void MusicHandsOverToMidiAndBackAndMusicOffLeavesItPaused()
         {
             Game1.musicIsOn = true;
-            using (GameDriver driver = NewDriver())
+            using (GameDriver driver = new GameDriver())
             {
                 while (driver.Game.state != StateOfGame.splash)
                     driver.Frames(1);
