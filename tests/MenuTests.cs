@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
@@ -14,20 +13,10 @@ namespace norlaVo.Tests
     // Tab Back, A, B, U for Y, L and R the shoulders.
     public class MenuTests
     {
-        /// <summary>
-        /// A new game. MonoGame shuts OpenAL down when a game is disposed but leaves its sound system
-        /// marked as started, so a later game in this process could play no cue: mark it not started.
-        /// </summary>
-        static GameDriver NewGame()
-        {
-            typeof(SoundEffect).GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
-            return new GameDriver();
-        }
-
         /// <summary>A game on the title screen, reached from the splash by the stand-in's Start.</summary>
         static GameDriver AtTitle()
         {
-            GameDriver driver = NewGame();
+            GameDriver driver = new GameDriver();
             driver.Game.state = StateOfGame.splash;
             Step(driver, Keys.S, StateOfGame.title);
             return driver;
@@ -329,7 +318,7 @@ namespace norlaVo.Tests
                 {
                     Gamer.SignedInGamers[PlayerIndex.One]?.SignOut();
                     Environment.SetEnvironmentVariable("NORLAVO_GAMERTAG", gamertag);
-                    using GameDriver driver = NewGame();
+                    using GameDriver driver = new GameDriver();
                     Assert.Equal(gamertag, Gamer.SignedInGamers[PlayerIndex.One].Gamertag);
                     driver.Game.state = StateOfGame.credits;
                     Color[] plain = Shot(driver);
