@@ -239,7 +239,6 @@ namespace norlaVo
                             gameData.Score4 = hiScore4;
                             gameData.Score8 = hiScore8;
                             gameData.Score7 = hiScore7;
-                            gameData.Score5 = hiScore555;
                             gameData.CurLev = maxLevel;
 
                             // added
