@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Storage;
 using Xunit;
@@ -35,16 +33,6 @@ namespace norlaVo.Tests
             driver.Set("countTimeToWait", 150);
             foreach (Keys key in keys)
                 driver.Press(key);
-        }
-
-        /// <summary>
-        /// A disposed Game shuts OpenAL down but leaves MonoGame's sound state "initialized", so
-        /// a later Game in this process could play no cue; this lets the next one start it again.
-        /// </summary>
-        static void RestartSound()
-        {
-            FieldInfo state = typeof(SoundEffect).GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static);
-            state.SetValue(null, Enum.ToObject(state.FieldType, 0));
         }
 
         static void Level1Top(GameDriver driver, int score, string name)
@@ -206,7 +194,6 @@ namespace norlaVo.Tests
             bool music = Game1.musicIsOn;
             try
             {
-                RestartSound();
                 using (GameDriver driver = new GameDriver())
                 {
                     Game1.musicIsOn = true;
