@@ -40,11 +40,15 @@ namespace norlaVo.Tests
         /// <summary>Holds the keys for one frame, then lets go for one.</summary>
         public void Press(params Keys[] keys)
         {
-            held.AddRange(keys);
+            Hold(keys);
             Frames(1);
-            held.Clear();
+            Release();
             Frames(1);
         }
+
+        public void Hold(params Keys[] keys) => held.AddRange(keys);
+
+        public void Release() => held.Clear();
 
         public T Get<T>(string name) => (T)typeof(Game1).GetField(name, All).GetValue(Game);
 

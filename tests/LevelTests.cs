@@ -14,14 +14,9 @@ namespace norlaVo.Tests
     public class LevelTests : IDisposable
     {
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-        static List<Keys> held => (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
 
-        /// <summary>MonoGame's Game.Dispose shuts OpenAL down but leaves SoundEffect marked as started,
-        /// so a second game in one process could not play a sound: mark it unstarted first.</summary>
         static GameDriver NewDriver()
         {
-            FieldInfo audio = typeof(Keys).Assembly.GetType("Microsoft.Xna.Framework.Audio.SoundEffect").GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static);
-            audio.SetValue(null, Enum.ToObject(audio.FieldType, 0));
             Game1.CurrentLevel = Levels.One;   // LoadContent lays out this level
             Game1.isHit = false;
             return new GameDriver();
@@ -45,10 +40,10 @@ namespace norlaVo.Tests
 
         static void Until(GameDriver driver, Func<bool> done, int frames = 1500, params Keys[] keys)
         {
-            held.AddRange(keys);
+            driver.Hold(keys);
             for (int i = 0; i < frames && !done(); i++)
                 driver.Frames(1);
-            held.Clear();
+            driver.Release();
             Assert.True(done(), "timed out in " + driver.Game.state);
         }
 
