@@ -220,6 +220,7 @@ namespace norlaVo.Tests
             {
                 Game1.hiScore1 = 0;
                 WalkToPostbox(driver);
+                driver.Frames(1);   // the end-of-level screen lists the profiles on its first frame
                 Assert.Equal(new[] { Gamertag, Gamertag + "[" }, driver.Get<List<string>>("signedInGamers"));
                 PickName(driver, guest: true);
                 Assert.True(driver.Get<bool>("gettingGuestname"));
