@@ -22,6 +22,9 @@ namespace norlaVo.Tests
         public GameDriver()
         {
             Environment.SetEnvironmentVariable("NORLAVO_STORAGE", SaveFolder);
+            // Statics as a new process has them: LoadContent lays out the current level.
+            Game1.CurrentLevel = Levels.One;
+            Game1.isHit = false;
             // MonoGame closes OpenAL with the last game but remembers it as opened: let the next
             // game open it again.
             FieldInfo sound = typeof(SoundEffect).GetField("_systemState", All);
@@ -44,6 +47,12 @@ namespace norlaVo.Tests
             Frames(1);
             Release();
             Frames(1);
+        }
+
+        public void Press(Keys key, int times)
+        {
+            for (int i = 0; i < times; i++)
+                Press(key);
         }
 
         public void Hold(params Keys[] keys) => held.AddRange(keys);

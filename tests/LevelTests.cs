@@ -11,26 +11,13 @@ using Xunit;
 
 namespace norlaVo.Tests
 {
-    public class LevelTests : IDisposable
+    public class LevelTests
     {
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static GameDriver NewDriver()
-        {
-            Game1.CurrentLevel = Levels.One;   // LoadContent lays out this level
-            Game1.isHit = false;
-            return new GameDriver();
-        }
-
-        public void Dispose()
-        {
-            Game1.CurrentLevel = Levels.One;
-            Game1.isHit = false;
-        }
-
         static GameDriver Start(Levels level)
         {
-            GameDriver driver = NewDriver();
+            GameDriver driver = new GameDriver();
             Game1.CurrentLevel = level;
             driver.Call("startGame");
             return driver;
@@ -88,7 +75,7 @@ namespace norlaVo.Tests
         [Fact]
         public void LevelOnePlayedToItsPostboxEndsInCongratulationsWithTheTimeBonus()
         {
-            using (GameDriver driver = NewDriver())
+            using (GameDriver driver = new GameDriver())
             {
                 Until(driver, () => driver.Game.state == StateOfGame.splash);
                 driver.Press(Keys.S);

@@ -37,12 +37,6 @@ namespace norlaVo.Tests
             Step(driver, confirm, expected);
         }
 
-        static void Presses(GameDriver driver, Keys key, int count)
-        {
-            for (int i = 0; i < count; i++)
-                driver.Press(key);
-        }
-
         /// <summary>Draws one frame through Game1.Draw into a target and gives its pixels.</summary>
         static Color[] Shot(GameDriver driver)
         {
@@ -102,7 +96,7 @@ namespace norlaVo.Tests
                     driver.Game.state = state;
                     driver.Press(less);
                     Assert.Equal(0, driver.Get<int>(choice));
-                    Presses(driver, more, last + 1);
+                    driver.Press(more, last + 1);
                     Assert.Equal(last, driver.Get<int>(choice));
                 }
             }
@@ -165,7 +159,7 @@ namespace norlaVo.Tests
             Assert.Equal(0, driver.Get<int>("levelChoice"));
 
             driver.Set("maxLevel", 3);
-            Presses(driver, Keys.Down, 4);
+            driver.Press(Keys.Down, 4);
             Assert.Equal(2, driver.Get<int>("levelChoice"));
             Step(driver, Keys.A, StateOfGame.playing);
             Assert.Equal(Levels.Three, Game1.CurrentLevel);
@@ -208,7 +202,7 @@ namespace norlaVo.Tests
             using GameDriver driver = AtTitle();
             Rectangle goldWarning = new Rectangle(900, 200, 300, 120);
             Choose(driver, "menuChoice", 5, StateOfGame.hiScores);
-            Presses(driver, Keys.Right, 2);
+            driver.Press(Keys.Right, 2);
             driver.Press(Keys.Left);
             Assert.Equal(1, driver.Get<int>("hiScoreChoice"));
             Color[] shot = Shot(driver);
@@ -280,7 +274,7 @@ namespace norlaVo.Tests
                 driver.Set("maxLevel", 7);
                 Choose(driver, "menuChoice", 1, StateOfGame.levelSelectMenu);
                 Assert.Equal(4, driver.Get<int>("maxLevel"));
-                Presses(driver, Keys.Down, 6);
+                driver.Press(Keys.Down, 6);
                 Assert.Equal(3, driver.Get<int>("levelChoice"));
                 Assert.NotEqual(0, Count(Shot(driver), Color.LightBlue, levelNotice));
                 driver.Game.state = StateOfGame.splash;
@@ -291,7 +285,7 @@ namespace norlaVo.Tests
                 driver.Game.state = StateOfGame.levelSelectMenu;
                 Assert.Equal(0, Count(Shot(driver), Color.LightBlue, levelNotice));
                 driver.Set("maxLevel", 7);
-                Presses(driver, Keys.Down, 6);
+                driver.Press(Keys.Down, 6);
                 Assert.Equal(6, driver.Get<int>("levelChoice"));
             }
             finally { Guide.IsTrialMode = true; }

@@ -7,22 +7,16 @@ namespace norlaVo.Tests
 {
     public class MusicTests
     {
-        static void Press(GameDriver driver, Keys key, int times)
-        {
-            for (int i = 0; i < times; i++)
-                driver.Press(key);
-        }
-
         // Pause, Options (fifth entry), Music (fourth entry), back to pause, Start resumes. The
         // menus keep their last choice, so only the first visit steps down to the entries.
         static void ToggleMusicFromPause(GameDriver driver, bool firstVisit)
         {
             driver.Press(Keys.Enter);
             Assert.Equal(StateOfGame.paused, driver.Game.state);
-            Press(driver, Keys.Down, firstVisit ? 4 : 0);
+            driver.Press(Keys.Down, firstVisit ? 4 : 0);
             driver.Press(Keys.Enter);
             Assert.Equal(StateOfGame.options, driver.Game.state);
-            Press(driver, Keys.Down, firstVisit ? 3 : 0);
+            driver.Press(Keys.Down, firstVisit ? 3 : 0);
             driver.Press(Keys.Enter);
             driver.Press(Keys.Back);
             driver.Press(Keys.S);
