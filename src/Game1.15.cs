@@ -89,7 +89,7 @@ namespace norlaVo
 			if (!waitingMenu)
 			{
 				drawCongratulationsMenu();
-				// Each level prints its own unlock score here (1400, 2400, 3500, 3500, 4000,
+				// Each level prints its own unlock score here (1400, 2400, 3200, 3500, 4000,
 				// 4300). The text is fixed, so it must be edited by hand if the unlock rule
 				// changes.
 				if (!unlocked)
@@ -165,7 +165,7 @@ namespace norlaVo
 			{
 				drawCongratulationsMenu();
 				if (!unlocked)
-					drawText("3500 to unlock", Color.OrangeRed, 1040, 215);
+					drawText("3200 to unlock", Color.OrangeRed, 1040, 215);
 			}
 		}
 

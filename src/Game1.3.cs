@@ -73,14 +73,7 @@ namespace norlaVo
                             }
                         }
 
-                        if (gameData.top10ScoreLevel3[0] > top10Scores3[0] ||
-                                gameData.top10ScoreLevel1[0] > top10Scores1[0] ||
-                                gameData.top10ScoreLevel2[0] > top10Scores2[0] ||
-                                gameData.top10ScoreLevel6[0] > top10Scores6[0] ||
-                                gameData.top10ScoreLevel5[0] > top10Scores5[0] ||
-                                gameData.top10ScoreLevel4[0] > top10Scores4[0] ||
-                                gameData.top10ScoreLevel8[0] > top10Scores8[0] ||
-                                gameData.top10ScoreLevel7[0] > top10Scores7[0])
+                        if (somethingIsBigger)
                         {
                             loadStatus = "ERROR: the device you have chosen to save to has a better score\n" +
                                 "than the current high scores of this game\n" +

@@ -684,10 +684,11 @@ namespace norlaVo
 
 
         /// <summary>
-        /// Merges a loaded top-ten table into the in-game one, position by position. Both score
-        /// lists and both name lists must hold at least ten entries when the file list is
-        /// non-empty, or indexing throws and the catch reports that nothing was merged. An empty
-        /// file list leaves the game table unchanged.
+        /// Merges a loaded top-ten table into the in-game one. Each file entry goes in at the
+        /// first rank whose score it beats, unless the game table already holds it (same score
+        /// and name). Both score lists and both name lists must hold at least ten entries when
+        /// the file list is non-empty, or indexing throws and the catch reports that nothing was
+        /// merged. An empty file list leaves the game table unchanged.
         /// </summary>
         private void mergeTop10(List<int> scoreFromFile, List<int> scoreInGame, List<String> nameFromFile, List<String> nameFromGame)
         {
@@ -702,19 +703,21 @@ namespace norlaVo
                     {
                         for (int i = 0; i < 10; i++)
                         {
-                            // A win at position i drops the tenth entry and inserts the file entry
-                            // at i, so the list stays at ten. Later game entries shift down one,
-                            // so the next pass compares the file's entry i+1 against what was the
-                            // game's entry i. Example: file 90,80 and game 85,70 gives 90,85 after
-                            // i=0, and then 80 is compared against 85 and is kept out.
-                            if (scoreFromFile[i] > scoreInGame[i])
+                            // A win drops the tenth entry and inserts the file entry at its rank,
+                            // so the list stays at ten. Example: file 90,80 and game 85,70 gives
+                            // 90,85,80,70.
+                            int rank = scoreInGame.FindIndex(s => scoreFromFile[i] > s);
+                            bool held = false;
+                            for (int j = 0; j < 10; j++)
+                                held |= scoreInGame[j] == scoreFromFile[i] && nameFromGame[j] == nameFromFile[i];
+                            if (rank >= 0 && !held)
                             {
                                 // The last entry is removed before inserting so the count never
                                 // goes past ten and index 9 stays the bottom slot.
                                 scoreInGame.RemoveAt(9);
                                 nameFromGame.RemoveAt(9);
-                                scoreInGame.Insert(i, scoreFromFile[i]);
-                                nameFromGame.Insert(i, nameFromFile[i]);
+                                scoreInGame.Insert(rank, scoreFromFile[i]);
+                                nameFromGame.Insert(rank, nameFromFile[i]);
                                 blah = "scores merged";
                             }
                         }

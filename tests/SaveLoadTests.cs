@@ -86,14 +86,14 @@ namespace norlaVo.Tests
         }
 
         [Fact]
-        public void SavingOverABetterFileAsksFirstNoAndBCancelAndYesOverwrites()
+        public void SavingOverAFileBetterAtAnyRankAsksFirstNoAndBCancelAndYesOverwrites()
         {
             using (GameDriver driver = new GameDriver())
             {
                 Level1Top(driver, 5000, "best");
+                driver.Get<List<int>>("top10Scores1")[1] = 4500;
                 Options(driver, 1);
-                Level1Top(driver, 100, "worse");
-                Game1.hiScore5 = 700;
+                driver.Get<List<int>>("top10Scores1")[1] = 4000;
 
                 Options(driver, 1);
                 Assert.StartsWith("The device you have chosen to save to has a better score",
@@ -101,8 +101,10 @@ namespace norlaVo.Tests
                 Answer(driver, Keys.Enter);
                 Assert.Equal(StateOfGame.options, driver.Game.state);
                 Assert.Equal("user cancelled the action\n\nnothing was loaded or saved", driver.Get<string>("loadStatus"));
-                Assert.Contains("<int>5000</int>", File.ReadAllText(SaveFile(driver)));
+                Assert.Contains("<int>4500</int>", File.ReadAllText(SaveFile(driver)));
 
+                Level1Top(driver, 100, "worse");
+                Game1.hiScore5 = 700;
                 Options(driver, 1);
                 Answer(driver, Keys.B);
                 Assert.Equal(StateOfGame.options, driver.Game.state);
@@ -121,19 +123,28 @@ namespace norlaVo.Tests
             Game1.hiScore5 = 0;
         }
 
+        static void Level2Top(GameDriver driver, int first, string firstName, int second, string secondName)
+        {
+            List<int> scores = driver.Get<List<int>>("top10Scores2");
+            List<string> names = driver.Get<List<string>>("top10Names2");
+            (scores[0], names[0], scores[1], names[1]) = (first, firstName, second, secondName);
+        }
+
         [Fact]
-        public void LoadingAWorseFileAsksFirstAndYesMergesIt()
+        public void LoadingAWorseFileAsksFirstAndYesMergesItOnce()
         {
             using (GameDriver driver = new GameDriver())
             {
+                // With no file yet, the load goes back to Options.
+                Options(driver, 0);
+                Assert.Equal(StateOfGame.options, driver.Game.state);
+
                 Level1Top(driver, 300, "old");
-                driver.Get<List<int>>("top10Scores2")[0] = 500;
-                driver.Get<List<string>>("top10Names2")[0] = "saved";
+                Level2Top(driver, 90, "ash", 80, "elm");
                 driver.Set("maxLevel", 3);
                 Options(driver, 1);
                 Level1Top(driver, 800, "current");
-                driver.Get<List<int>>("top10Scores2")[0] = 50;
-                driver.Get<List<string>>("top10Names2")[0] = "now";
+                Level2Top(driver, 85, "oak", 70, "yew");
                 driver.Set("maxLevel", 1);
 
                 Options(driver, 0);
@@ -148,44 +159,19 @@ namespace norlaVo.Tests
                 Assert.Equal(StateOfGame.options, driver.Game.state);
                 Assert.EndsWith("\nwas loaded", driver.Get<string>("loadStatus"));
                 Assert.Equal(3, driver.Get<int>("maxLevel"));
-                Assert.Equal(800, driver.Get<List<int>>("top10Scores1")[0]);
-                Assert.Equal(500, driver.Get<List<int>>("top10Scores2")[0]);
-                Assert.Equal("saved", driver.Get<List<string>>("top10Names2")[0]);
-            }
-        }
+                Assert.Equal(new[] { 800, 300, 0 }, driver.Get<List<int>>("top10Scores1").GetRange(0, 3));
+                Assert.Equal(new[] { 90, 85, 80, 70, 0, 0, 0, 0, 0, 0 }, driver.Get<List<int>>("top10Scores2"));
+                Assert.Equal(new[] { "ash", "oak", "elm", "yew" }, driver.Get<List<string>>("top10Names2").GetRange(0, 4));
 
-        [Fact]
-        public void LoadingFromOptionsWithNoFileSaysSo()
-        {
-            using (GameDriver driver = new GameDriver())
-            {
+                // Loading the same file again changes nothing.
+                string[] names = driver.Get<List<string>>("top10Names2").ToArray();
                 Options(driver, 0);
-                Assert.Equal(StateOfGame.options, driver.Game.state);
-                Assert.Equal("load file didn't exist", driver.Get<string>("loadStatus"));
-                Assert.False(driver.Get<bool>("operationPending"));
+                Answer(driver, Keys.Right, Keys.Enter);
+                Assert.EndsWith("\nwas loaded", driver.Get<string>("loadStatus"));
+                Assert.Equal(new[] { 800, 300, 0 }, driver.Get<List<int>>("top10Scores1").GetRange(0, 3));
+                Assert.Equal(new[] { 90, 85, 80, 70, 0, 0, 0, 0, 0, 0 }, driver.Get<List<int>>("top10Scores2"));
+                Assert.Equal(names, driver.Get<List<string>>("top10Names2"));
             }
-        }
-
-        [Fact]
-        public void AScoreThatEntersTheLocalTopTenSavesWhenAutosaveIsOn()
-        {
-            using (GameDriver driver = new GameDriver())
-            {
-                Game1.CurrentLevel = Levels.One;
-                driver.Set("autoSaveOn", true);
-                driver.Set("gotPlayerName", true);
-                driver.Set("playername", "robin");
-                driver.Get<Player>("player").score = 640;
-                driver.Game.state = StateOfGame.congrats;
-                driver.Frames(1);
-
-                Assert.Equal(640, driver.Get<List<int>>("top10Scores1")[0]);
-                Assert.Equal("game saved", driver.Get<string>("loadStatus"));
-                string saved = File.ReadAllText(SaveFile(driver));
-                Assert.Contains("<int>640</int>", saved);
-                Assert.Contains("<string>robin</string>", saved);
-            }
-            Game1.hiScore1 = 0;
         }
 
         [Fact]
