@@ -142,7 +142,7 @@ namespace Microsoft.Xna.Framework.Net
     {
         internal enum Kind : byte
         {
-            Find, Found, Join, Welcome, Joined, State, Data, Leave
+            Find, Found, Join, Welcome, Joined, Data, Leave
         }
 
         const int findMilliseconds = 500;
@@ -249,13 +249,12 @@ namespace Microsoft.Xna.Framework.Net
         }
 
         /// <summary>
-        /// Host only: the session moves to Playing, for every gamer in it.
+        /// Host only, before anyone joins: the session moves to Playing. A joiner reads the state
+        /// from the host's welcome.
         /// </summary>
         public void StartGame()
         {
             sessionState = NetworkSessionState.Playing;
-            foreach (NetworkGamer gamer in remoteGamers)
-                Send(gamer.endPoint, Kind.State, new byte[] { (byte)sessionState });
         }
 
         /// <summary>
@@ -294,10 +293,6 @@ namespace Microsoft.Xna.Framework.Net
                     case Kind.Joined:
                         if (from.Equals(hostEndPoint))
                             AddRemoteGamer(IPEndPoint.Parse(Body(message).ReadString()));
-                        break;
-                    case Kind.State:
-                        if (from.Equals(hostEndPoint))
-                            sessionState = (NetworkSessionState)message[1];
                         break;
                     case Kind.Data:
                         if (sender != null)
@@ -375,14 +370,11 @@ namespace Microsoft.Xna.Framework.Net
         }
 
         /// <summary>
-        /// A socket on a free port, on loopback when the host is there. Broadcast is allowed so
-        /// that a broadcast address in the setting reaches hosts on other machines.
+        /// A socket on a free port, on loopback when the host is there.
         /// </summary>
         static UdpClient OpenClient(IPEndPoint host)
         {
-            UdpClient socket = new UdpClient(new IPEndPoint(IPAddress.IsLoopback(host.Address) ? host.Address : IPAddress.Any, 0));
-            socket.EnableBroadcast = true;
-            return socket;
+            return new UdpClient(new IPEndPoint(IPAddress.IsLoopback(host.Address) ? host.Address : IPAddress.Any, 0));
         }
 
         static IEnumerable<KeyValuePair<IPEndPoint, byte[]>> ReceiveUntil(UdpClient socket, DateTime deadline)

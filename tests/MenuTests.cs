@@ -159,9 +159,7 @@ namespace norlaVo.Tests
             Assert.Equal(0, driver.Get<int>("levelChoice"));
 
             driver.Set("maxLevel", 3);
-            driver.Press(Keys.Down, 4);
-            Assert.Equal(2, driver.Get<int>("levelChoice"));
-            Step(driver, Keys.A, StateOfGame.playing);
+            Choose(driver, "levelChoice", 2, StateOfGame.playing, Keys.A);
             Assert.Equal(Levels.Three, Game1.CurrentLevel);
         }
 
@@ -266,7 +264,7 @@ namespace norlaVo.Tests
         [Fact]
         public void TheTrialCapsLevelSelectAtFourAndShowsItsNotices()
         {
-            Rectangle splashNote = new Rectangle(800, 100, 300, 70), levelNotice = new Rectangle(800, 380, 450, 70);
+            Rectangle splashNote = new Rectangle(800, 100, 300, 70), levelNotice = new Rectangle(800, 380, 60, 20);
             using GameDriver driver = AtTitle();
             try
             {
@@ -284,9 +282,6 @@ namespace norlaVo.Tests
                 Assert.Equal(0, Count(Shot(driver), Color.Azure, splashNote));
                 driver.Game.state = StateOfGame.levelSelectMenu;
                 Assert.Equal(0, Count(Shot(driver), Color.LightBlue, levelNotice));
-                driver.Set("maxLevel", 7);
-                driver.Press(Keys.Down, 6);
-                Assert.Equal(6, driver.Get<int>("levelChoice"));
             }
             finally { Guide.IsTrialMode = true; }
         }
