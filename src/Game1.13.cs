@@ -30,7 +30,7 @@ namespace norlaVo
             // local scores. Local mode offers the network button instead. Either button sits 400
             // pixels left of the back button, on the same row.
             if (networkScores) { spriteBatch.DrawString(font, "network scores need a \ngold membership\nand is not\nguaranteed to work", new Vector2(900, 200), Color.Gold); spriteBatch.Draw(viewLocalScoresText, new Rectangle(backRect.X - 400, backRect.Y, viewLocalScoresText.Width, viewLocalScoresText.Height), Color.White); }
-            else { spriteBatch.Draw(viewNetworkScores, new Rectangle(backRect.X - 400, backRect.Y, viewLocalScoresText.Width, viewLocalScoresText.Height), Color.White); }
+            else { spriteBatch.Draw(viewNetworkScores, new Rectangle(backRect.X - 400, backRect.Y, viewNetworkScores.Width, viewNetworkScores.Height), Color.White); }
             
             // One label per level, 50 pixels apart from x 200. The third level's label reads "03"
             // at x 300. The fixed "0" prefix keeps labels two digits only while there are nine or

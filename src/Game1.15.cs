@@ -17,7 +17,8 @@ namespace norlaVo
 		public static float screenpos = 0;
 		
 		/// <summary>
-		/// These hold high scores. gameOver writes only hiScore3 and reads player.score into it.
+		/// These hold high scores, one per level. gameOver writes player.score into the played
+		/// level's one.
 		/// </summary>
 		public static int  oldHiScore=0, hiScore3 = 0, hiScore1=0, hiScore2=0, hiScore6=0, hiScore5=0, hiScore4=0, hiScore8=0, hiScore7=0, hiScore555=0;
 		public static bool musicIsOn = true;
@@ -372,15 +373,21 @@ namespace norlaVo
 		}
 		
 		/// <summary>
-		/// This updates hiScore3 only when the score is strictly higher, then switches to the
-		/// game-over state. The score is recorded first, so the screen shown in that state sees the
-		/// new value.
+		/// This updates the played level's high score only when the score is strictly higher,
+		/// then switches to the game-over state. The score is recorded first, so the screen shown
+		/// in that state sees the new value.
 		/// </summary>
 		void gameOver()
 		{
-			if (player.score > hiScore3 )
+			switch (CurrentLevel)
 			{
-				hiScore3 = player.score;
+				case Levels.One: if (player.score > hiScore1) hiScore1 = player.score; break;
+				case Levels.Two: if (player.score > hiScore2) hiScore2 = player.score; break;
+				case Levels.Three: if (player.score > hiScore3) hiScore3 = player.score; break;
+				case Levels.Four: if (player.score > hiScore4) hiScore4 = player.score; break;
+				case Levels.Five: if (player.score > hiScore5) hiScore5 = player.score; break;
+				case Levels.Six: if (player.score > hiScore6) hiScore6 = player.score; break;
+				case Levels.Seven: if (player.score > hiScore7) hiScore7 = player.score; break;
 			}
 			state = StateOfGame.gameOver;
 		}

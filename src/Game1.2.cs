@@ -479,8 +479,9 @@ namespace norlaVo
         {
             // When the storage device is removed or changed, the game remembers where to return
             // and jumps to the device-change screen. A level in progress returns as paused, never
-            // straight into play.
-            StorageDevice.DeviceChanged += (sender, e) =>
+            // straight into play. The handler is added on the first call only.
+            if (!deviceChangedHooked)
+                StorageDevice.DeviceChanged += (sender, e) =>
                 {
                     // If we are already on the device-change screen, the earlier return state is
                     // kept, not overwritten with changeInDevice itself.
@@ -508,6 +509,7 @@ namespace norlaVo
                     storageDevice = null;
                     state = StateOfGame.changeInDevice;
                 };
+            deviceChangedHooked = true;
             storageDevice = Guide.EndShowStorageDeviceSelector(result);
             if (storageDevice != null)
             {

@@ -32,7 +32,7 @@ namespace norlaVo
                     string filename = Path.Combine(container.Path, containerPathName);
                     if (File.Exists(filename))
                     {
-                        FileStream file = File.Open(filename, FileMode.Open);
+                        using FileStream file = File.Open(filename, FileMode.Open);
                         XmlSerializer serializer = new XmlSerializer(typeof(GameData));
 
                         gameData = (GameData)serializer.Deserialize(file);
@@ -175,7 +175,7 @@ namespace norlaVo
                             gameData.dateTimeSaveFile = dateString;
 
                             string newFileName = Path.Combine(container.Path, containerPathName);
-                            FileStream fileNew = File.Open(newFileName, FileMode.Create);
+                            using FileStream fileNew = File.Open(newFileName, FileMode.Create);
                             XmlSerializer newSerializer = new XmlSerializer(typeof(GameData));
                             newSerializer.Serialize(fileNew, gameData);
                             fileNew.Close();
@@ -186,11 +186,11 @@ namespace norlaVo
                             confirmation = false;
                             timeOfLastSave = gameData.dateTimeSaveFile;
 
-                            StorageContainer verify = storageDevice.OpenContainer(containerName);
-                            string verifyFilename = Path.Combine(container.Path, containerPathName);
+                            using StorageContainer verify = storageDevice.OpenContainer(containerName);
+                            string verifyFilename = Path.Combine(verify.Path, containerPathName);
                             if (File.Exists(verifyFilename))
                             {
-                                FileStream verifyFile = File.Open(verifyFilename, FileMode.Open);
+                                using FileStream verifyFile = File.Open(verifyFilename, FileMode.Open);
                                 XmlSerializer verifySerializer = new XmlSerializer(typeof(GameData));
 
                                 GameData verifyGameData = (GameData)verifySerializer.Deserialize(verifyFile);
@@ -278,7 +278,7 @@ namespace norlaVo
                             gameData.dateTimeSaveFile = dateString;
 
                             string newFileName = Path.Combine(container.Path, containerPathName);
-                            FileStream fileNew = File.Open(newFileName, FileMode.Create);
+                            using FileStream fileNew = File.Open(newFileName, FileMode.Create);
                             XmlSerializer newSerializer = new XmlSerializer(typeof(GameData));
                             newSerializer.Serialize(fileNew, gameData);
                             fileNew.Close();
@@ -288,11 +288,11 @@ namespace norlaVo
                             confirmation = false;
                             timeOfLastSave = gameData.dateTimeSaveFile;
 
-                            StorageContainer verify = storageDevice.OpenContainer(containerName);
-                            string verifyFilename = Path.Combine(container.Path, containerPathName);
+                            using StorageContainer verify = storageDevice.OpenContainer(containerName);
+                            string verifyFilename = Path.Combine(verify.Path, containerPathName);
                             if (File.Exists(verifyFilename))
                             {
-                                FileStream verifyFile = File.Open(filename, FileMode.Open);
+                                using FileStream verifyFile = File.Open(filename, FileMode.Open);
                                 XmlSerializer verifySerializer = new XmlSerializer(typeof(GameData));
 
                                 GameData verifyGameData = (GameData)verifySerializer.Deserialize(verifyFile);
@@ -341,12 +341,12 @@ namespace norlaVo
             bool fileExistsBool = false;
             try
             {
-                StorageContainer container = storageDevice.OpenContainer(containerName);
+                using StorageContainer container = storageDevice.OpenContainer(containerName);
                 string filename = Path.Combine(container.Path, containerPathName);
                 if (File.Exists(filename))
                 {
                     loadStatus = "found file";
-                    FileStream file = File.Open(filename, FileMode.Open);
+                    using FileStream file = File.Open(filename, FileMode.Open);
                     XmlSerializer serializer = new XmlSerializer(typeof(GameData));
 
                     gameData = (GameData)serializer.Deserialize(file);

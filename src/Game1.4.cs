@@ -35,7 +35,7 @@ namespace norlaVo
             {
                 loadStatus = "found file";
 
-                FileStream loadFile = File.Open(filePath, FileMode.Open);
+                using FileStream loadFile = File.Open(filePath, FileMode.Open);
 
                 XmlSerializer deserializer = new XmlSerializer(typeof(GameData));
 
@@ -237,25 +237,24 @@ namespace norlaVo
 
                     // timeOfSaveFile was just set from this same file, so the date test always
                     // matches here. Only the first and last entries of each local list decide
-                    // success, and after mergeTop10 those hold the merged values, so a merge that
-                    // changed either end reports an error even though the load went through.
+                    // success: after mergeTop10 each holds the file's entry or a better one.
                     if (gameData.dateTimeSaveFile.Equals(timeOfSaveFile) &&
-                        gameData.top10ScoreLevel3[0] == top10Scores3[0] &&
-                        gameData.top10ScoreLevel3[9] == top10Scores3[9] &&
-                        gameData.top10ScoreLevel1[0] == top10Scores1[0] &&
-                        gameData.top10ScoreLevel1[9] == top10Scores1[9] &&
-                        gameData.top10ScoreLevel2[0] == top10Scores2[0] &&
-                        gameData.top10ScoreLevel2[9] == top10Scores2[9] &&
-                        gameData.top10ScoreLevel6[0] == top10Scores6[0] &&
-                        gameData.top10ScoreLevel6[9] == top10Scores6[9] &&
-                        gameData.top10ScoreLevel5[0] == top10Scores5[0] &&
-                        gameData.top10ScoreLevel5[9] == top10Scores5[9] &&
-                        gameData.top10ScoreLevel4[0] == top10Scores4[0] &&
-                        gameData.top10ScoreLevel4[9] == top10Scores4[9] &&
-                        gameData.top10ScoreLevel8[0] == top10Scores8[0] &&
-                        gameData.top10ScoreLevel8[9] == top10Scores8[9] &&
-                        gameData.top10ScoreLevel7[0] == top10Scores7[0] &&
-                        gameData.top10ScoreLevel7[9] == top10Scores7[9])
+                        gameData.top10ScoreLevel3[0] <= top10Scores3[0] &&
+                        gameData.top10ScoreLevel3[9] <= top10Scores3[9] &&
+                        gameData.top10ScoreLevel1[0] <= top10Scores1[0] &&
+                        gameData.top10ScoreLevel1[9] <= top10Scores1[9] &&
+                        gameData.top10ScoreLevel2[0] <= top10Scores2[0] &&
+                        gameData.top10ScoreLevel2[9] <= top10Scores2[9] &&
+                        gameData.top10ScoreLevel6[0] <= top10Scores6[0] &&
+                        gameData.top10ScoreLevel6[9] <= top10Scores6[9] &&
+                        gameData.top10ScoreLevel5[0] <= top10Scores5[0] &&
+                        gameData.top10ScoreLevel5[9] <= top10Scores5[9] &&
+                        gameData.top10ScoreLevel4[0] <= top10Scores4[0] &&
+                        gameData.top10ScoreLevel4[9] <= top10Scores4[9] &&
+                        gameData.top10ScoreLevel8[0] <= top10Scores8[0] &&
+                        gameData.top10ScoreLevel8[9] <= top10Scores8[9] &&
+                        gameData.top10ScoreLevel7[0] <= top10Scores7[0] &&
+                        gameData.top10ScoreLevel7[9] <= top10Scores7[9])
                     {
                         loadStatus = "save file dated: " + gameData.dateTimeSaveFile +
                             "\nwas loaded";
@@ -405,7 +404,7 @@ namespace norlaVo
                 gameData.dateTimeSaveFile = dt;
                 
                 //save the file
-                FileStream saveFile = File.Open(filePath, FileMode.Create);
+                using FileStream saveFile = File.Open(filePath, FileMode.Create);
 
                 //allows game data to translate to characters 
                 XmlSerializer deserializer = new XmlSerializer(typeof(GameData));
@@ -423,7 +422,7 @@ namespace norlaVo
                 //check to see if the save actually happened
                 if (File.Exists(filePath))
                 {
-                    FileStream verificationLoadFile = File.Open(filePath, FileMode.Open);
+                    using FileStream verificationLoadFile = File.Open(filePath, FileMode.Open);
 
                     XmlSerializer verificationDeserializer = new XmlSerializer(typeof(GameData));
 
@@ -478,7 +477,8 @@ namespace norlaVo
                         loadedHiScore4 > hiScore4 ||
                         loadedHiScore5 > hiScore5 ||
                         loadedHiScore6 > hiScore6 ||
-                        loadedHiScore7 > hiScore7)
+                        loadedHiScore7 > hiScore7 ||
+                        loadedHiScore8 > hiScore8)
                     {
                         loadStatus = "ERROR: the device you have chosen to save to has a better score\n" +
                             "than the current hiscores of this gametime of saved file: " + timeOfSaveFile;
@@ -580,7 +580,7 @@ namespace norlaVo
                         gameData.dateTimeSaveFile = dt;
                         
                         //save the file
-                        FileStream saveFile = File.Open(filePath, FileMode.Create);
+                        using FileStream saveFile = File.Open(filePath, FileMode.Create);
 
                         //allows game data to translate to characters 
                         XmlSerializer deserializer = new XmlSerializer(typeof(GameData));
@@ -602,7 +602,7 @@ namespace norlaVo
                         //check to see if the save actually happened
                         if (File.Exists(filePath))
                         {
-                            FileStream verificationLoadFile = File.Open(filePath, FileMode.Open);
+                            using FileStream verificationLoadFile = File.Open(filePath, FileMode.Open);
 
                             XmlSerializer verificationDeserializer = new XmlSerializer(typeof(GameData));
 
@@ -719,7 +719,7 @@ namespace norlaVo
                         gameData.dateTimeSaveFile = dt;
                         
                         //save the file
-                        FileStream saveFile = File.Open(filePath, FileMode.Create);
+                        using FileStream saveFile = File.Open(filePath, FileMode.Create);
 
                         //allows game data to translate to characters 
                         XmlSerializer deserializer = new XmlSerializer(typeof(GameData));
@@ -737,7 +737,7 @@ namespace norlaVo
                         //check to see if the save actually happened
                         if (File.Exists(filePath))
                         {
-                            FileStream verificationLoadFile = File.Open(filePath, FileMode.Open);
+                            using FileStream verificationLoadFile = File.Open(filePath, FileMode.Open);
 
                             XmlSerializer verificationDeserializer = new XmlSerializer(typeof(GameData));
 

@@ -695,7 +695,7 @@ namespace norlaVo
             try
             {
                 // The flag stops a second merge from starting while one is already running. It is
-                // set back to false only when no exception is thrown.
+                // set back to false whether or not an exception is thrown.
                 if (!mergeInProgress)
                 {
                     mergeInProgress = true;
@@ -733,6 +733,7 @@ namespace norlaVo
                 // Partial inserts made before the failure stay in the game table, because nothing
                 // is rolled back.
                 loadStatus = "caught an error, did not merge file with scores";
+                mergeInProgress = false;
             }
 
         }

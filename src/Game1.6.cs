@@ -32,8 +32,8 @@ namespace norlaVo
 
             //debug mode on or off for main code
             if ((pad1.Buttons.Y == ButtonState.Pressed && oldPad1.Buttons.Y == ButtonState.Released) &&
-                (pad1.Buttons.RightShoulder == ButtonState.Pressed && oldPad1.Buttons.RightShoulder == ButtonState.Released &&
-                pad1.Buttons.LeftShoulder == ButtonState.Pressed && oldPad1.Buttons.LeftShoulder == ButtonState.Released))
+                (pad1.Buttons.RightShoulder == ButtonState.Pressed &&
+                pad1.Buttons.LeftShoulder == ButtonState.Pressed))
                 mainDebugMode = !mainDebugMode;
 
             //debug mode on or off for testing the quiz code

@@ -155,9 +155,8 @@ namespace norlaVo
             {
                 if (CurrentLevel == Levels.One)
                 {
-                    // doneTop10 is set only when the local table takes the score. If the score
-                    // does not place locally, this block is evaluated again on every later update
-                    // while the screen is open.
+                    // doneTop10 is set after the seven branches, whether or not the score
+                    // placed, so each table is offered the score once.
                     if (!doneTop10)
 	                {
 	                    if (player.score > hiScore1)
@@ -556,6 +555,7 @@ namespace norlaVo
                         }
                     }
                 }
+                doneTop10 = true;
             }
 
             // Grading and unlocking run on any update where the counter is still 0. Each maxLevel

@@ -113,7 +113,7 @@ namespace norlaVo
             {
                 spriteBatch.Draw(titleMenuTex, new Rectangle(840, 250, 260, 80), new Rectangle(0, 0, 322, 107), Color.Red, 0, new Vector2(0, 0), SpriteEffects.None, 1);
                 spriteBatch.Draw(titleMenuTex, new Rectangle(840, 300, 260, 80), new Rectangle(0, 107, 322, 107), Color.Red, 0, new Vector2(0, 0), SpriteEffects.None, 1);
-                spriteBatch.Draw(titleMenuTex, new Rectangle(840, 350, 280, 90), new Rectangle(0, 214, 322, 107), Color.Silver,.03f, new Vector2(0, 0), SpriteEffects.None, 1);
+                spriteBatch.Draw(titleMenuTex, new Rectangle(840, 345, 280, 90), new Rectangle(0, 214, 322, 107), Color.Silver,.03f, new Vector2(0, 0), SpriteEffects.None, 1);
                 spriteBatch.Draw(titleMenuTex, new Rectangle(840, 400, 260, 80), new Rectangle(0, 321, 322, 107), Color.Red, 0, new Vector2(0, 0), SpriteEffects.None, 1);
                 spriteBatch.Draw(titleMenuTex, new Rectangle(840, 450, 260, 80), new Rectangle(0, 428, 322, 107), Color.Red, 0, new Vector2(0, 0), SpriteEffects.None, 1);
                 spriteBatch.Draw(titleMenuTex, new Rectangle(840, 500, 260, 80), new Rectangle(0, 539, 322, 107), Color.Red, 0, new Vector2(0, 0), SpriteEffects.None, 1);

@@ -190,6 +190,7 @@ namespace norlaVo
         bool isFirstRun = true;
         bool loadGuideHasBeenCalled = false;
         bool operationPending = false;
+        bool deviceChangedHooked = false;
         bool waitingMenu = true;
         bool autoSaveOn = false;
         string blah="0";

@@ -28,10 +28,14 @@ namespace Microsoft.Xna.Framework.Storage
 
     public class StorageContainer : IDisposable
     {
-        internal StorageContainer(string path) { Path = path; }
+        readonly string path;
+        bool disposed;
 
-        public string Path { get; }
+        internal StorageContainer(string path) { this.path = path; }
 
-        public void Dispose() { }
+        /// <summary>A disposed container refuses its folder, as a closed container does.</summary>
+        public string Path => disposed ? throw new ObjectDisposedException(nameof(StorageContainer)) : path;
+
+        public void Dispose() { disposed = true; }
     }
 }

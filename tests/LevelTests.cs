@@ -166,24 +166,29 @@ namespace norlaVo.Tests
         }
 
         [Fact]
-        public void NoLivesLeftEndsInGameOverAndRetryRestartsTheLevel()
+        public void NoLivesLeftEndsInGameOverKeepsTheLevelsHighScoreAndRetryRestartsTheLevel()
         {
             using (GameDriver driver = Start(Levels.One))
             {
+                Game1.hiScore1 = Game1.hiScore3 = 0;
                 Player player = driver.Get<Player>("player");
                 Level1 level = driver.Get<Level1>("level1");
                 player.lives = 1;
+                player.score = 500;
                 player.playerRect.X = 640;   // over the gap, falling off the map
                 Until(driver, () => driver.Game.state != StateOfGame.playing, 600);
                 Assert.Equal(StateOfGame.gameOver, driver.Game.state);
                 Assert.Equal(0, player.lives);
+                Assert.Equal((300, 0), (Game1.hiScore1, Game1.hiScore3));
 
                 ChooseFromMenu(driver, Keys.Enter);
                 Assert.Equal(StateOfGame.playing, driver.Game.state);
                 Assert.Equal(3, player.lives);
                 Assert.Equal(0, player.score);
+                Assert.Equal(300, Game1.oldHiScore);   // "the hi score to beat"
                 Assert.InRange(level.timeLimit, 1400, 1475);
             }
+            Game1.hiScore1 = 0;
         }
 
         [Fact]
@@ -258,6 +263,23 @@ namespace norlaVo.Tests
                 }
                 Assert.True(driver.Get<bool>("somethingToSend"));
                 Assert.NotEmpty(Directory.GetFiles(driver.SaveFolder, "*", SearchOption.AllDirectories));
+            }
+        }
+
+        [Fact]
+        public void AScoreThatPlacesOnlyInTheNetworkTableGoesInOnce()
+        {
+            using (GameDriver driver = Start(Levels.One))
+            {
+                List<int> local = driver.Get<List<int>>("top10Scores1");
+                for (int i = 0; i < 10; i++) local[i] = 1000 - 50 * i;
+                WalkToPostbox(driver);
+                driver.Get<Player>("player").score = 500;
+                PickName(driver, guest: false);
+                driver.Frames(10);
+
+                Assert.Equal(new[] { 500, 0 }, driver.Get<List<int>>("netTop10Scores1").GetRange(0, 2));
+                Assert.Equal(550, local[9]);
             }
         }
 
