@@ -257,7 +257,7 @@ namespace norlaVo
             lightsPos = new Vector2(0, 2000);
             lightsRect = new Rectangle(360, 2000, 250, 220);
             snowmanhap1Pos = new Vector2(220, 2000);
-            postbox1Rect = new Rectangle(850, 2000, 70, postboxTex.Height / postboxTex.Width * 70);
+            postbox1Rect = new Rectangle(850, 2000, 70, (int)((float)postboxTex.Height / postboxTex.Width * 70));
             starRect = new Rectangle(0, 2000, 140, 140);
             // Scales the tree to 200 pixels wide while keeping its aspect ratio. The float
             // division keeps the fraction, so a 400x600 texture gives a height of 300.
@@ -388,7 +388,7 @@ namespace norlaVo
             lightsPos = new Vector2(0, 2000);
             lightsRect = new Rectangle(360, 2000, 250, 220);
             snowmanhap1Pos = new Vector2(220, 2000);
-            postbox1Rect = new Rectangle(850, 2000, 70, postboxTex.Height / postboxTex.Width * 70);
+            postbox1Rect = new Rectangle(850, 2000, 70, (int)((float)postboxTex.Height / postboxTex.Width * 70));
             starRect = new Rectangle(0, 2000, 140, 140);
             treeRect = new Rectangle(50, 2000, 200, (int)(((float)tree.Height / (float)tree.Width) * 200));           
             
@@ -1712,7 +1712,7 @@ namespace norlaVo
             snowmanhap1Pos = new Vector2(220, 500);
 
             // The postbox is placed on the top ledge, near the right side.
-            postbox1Rect = new Rectangle(950, 40, 70, postboxTex.Height / postboxTex.Width * 70);
+            postbox1Rect = new Rectangle(950, 40, 70, (int)((float)postboxTex.Height / postboxTex.Width * 70));
 
             starRect = new Rectangle(100, 70, 140, 140);
             treeRect = new Rectangle(50, 290, 200, (int)(((float)tree.Height / (float)tree.Width) * 200));
@@ -2540,19 +2540,19 @@ namespace norlaVo
 
             bells[24].spriteTexture = bell;
             setupSprite(ref bells[24], bellOfsetX, 80, bell.Width, bell.Height, true);
-            bellOfsetX -= 160;
+            bellOfsetX -= 140;
 
             bells[25].spriteTexture = bell;
             setupSprite(ref bells[25], bellOfsetX, 100, bell.Width, bell.Height, true);
-            bellOfsetX -= 160;
+            bellOfsetX -= 130;
 
             bells[26].spriteTexture = bell;
             setupSprite(ref bells[26], bellOfsetX, 100, bell.Width, bell.Height, true);
-            bellOfsetX -= 160;
+            bellOfsetX -= 130;
 
             bells[20].spriteTexture = bell;
             setupSprite(ref bells[20], bellOfsetX, 120, bell.Width, bell.Height, true);
-            bellOfsetX -= 160;
+            bellOfsetX -= 120;
 
             bells[21].spriteTexture = bell;
             setupSprite(ref bells[21], bellOfsetX, 120, bell.Width, bell.Height, true);
@@ -3145,8 +3145,8 @@ namespace norlaVo
 
             mattsHouse3Rect.X = 1750;
             mattsHouse3Rect.Y = 340;
-            mattsHouse3Rect.Width = (int)(mattsHouseTex.Width/1.8f);
-            mattsHouse3Rect.Height = (int)(mattsHouseTex.Height / 1.8f);
+            mattsHouse3Rect.Width = (int)(mattsHouse3Tex.Width/1.8f);
+            mattsHouse3Rect.Height = (int)(mattsHouse3Tex.Height / 1.8f);
 
             mattsHouseRect.X = 1200;
             mattsHouseRect.Y = 350;

@@ -173,9 +173,8 @@ namespace norlaVo
                 playerInitialSpeedY = 4;
             }
 
-            // Counts only the press edge against oldPad1. oldPad1 is stored in CheckRectMove only
-            // when Game1.isHit is false, so while hit, one held press can toggle the character
-            // again.
+            // Counts only the press edge against oldPad1, which CheckRectMove stores every
+            // frame, hit or not.
             if ((pad1.Buttons.Y == ButtonState.Pressed && oldPad1.Buttons.Y == ButtonState.Released))
                 isMatt = !isMatt;
 
@@ -307,7 +306,7 @@ namespace norlaVo
                 if (isJumping || isFalling)
                 {
                     // An attack is possible only while airborne. It ends the jump arc and is
-                    // cleared only by landing.
+                    // cleared by landing or a respawn.
                     if (keyboard.IsKeyDown(Keys.C) || pad1.Buttons.B == ButtonState.Pressed)
                     {
                         isAttack = true;
@@ -532,6 +531,8 @@ namespace norlaVo
                     playerRect.X = screenWidth - playerRect.Width - 50;
                 }
             }
+            else
+                oldPad1 = pad1;
         }
 
         //For falling of the map or dying
@@ -545,6 +546,7 @@ namespace norlaVo
             speed.Y = playerInitialSpeedY;
             isJumping = false;
             isFalling = true;
+            isAttack = false;
         }
 
 
