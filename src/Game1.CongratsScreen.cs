@@ -11,11 +11,6 @@ using Microsoft.Xna.Framework.Net;
 using System.Xml.Serialization;
 using Microsoft.Xna.Framework.Storage;
 
-#region Microsoft.Xna.Framework.GamerServices
-using Microsoft.Xna.Framework.Net;
-using Microsoft.Xna.Framework.GamerServices;
-#endregion
-
 namespace norlaVo
 {
     public partial class Game1 : Microsoft.Xna.Framework.Game

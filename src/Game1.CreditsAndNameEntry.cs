@@ -50,18 +50,18 @@ namespace norlaVo
             // Counters and lists are rebuilt from empty on each call, so calling it again does not
             // pile up duplicates from earlier calls.
             totalSignedInGamers = 0;
-            totalSignedInLiveGamers = 0;
+            totalGuestSlots = 0;
 
             signedInGamers  = new List<string>();
             signedInGamersWithLive = new List<bool>();
 
             //gets all signed in gamers first
-            for( int i = 0; i < Microsoft.Xna.Framework.GamerServices.Gamer.SignedInGamers.Count; i++ )
+            for( int i = 0; i < Gamer.SignedInGamers.Count; i++ )
             {
                 // Each gamer's tag and Live flag are added at the same index, so signedInGamers[i]
                 // and signedInGamersWithLive[i] always describe the same entry.
-                signedInGamers.Add(     ( (SignedInGamer)SignedInGamer.SignedInGamers[i] ).Gamertag.ToString() );
-                if( ( (SignedInGamer)SignedInGamer.SignedInGamers[i] ).IsSignedInToLive )               
+                signedInGamers.Add(     SignedInGamer.SignedInGamers[i].Gamertag );
+                if( SignedInGamer.SignedInGamers[i].IsSignedInToLive )               
                     signedInGamersWithLive.Add( true );
                 else 
                     signedInGamersWithLive.Add( false );
@@ -70,24 +70,24 @@ namespace norlaVo
             }
      
             //then adds all the gamers again with a "[" on the end
-            for( int i = 0; i < Microsoft.Xna.Framework.GamerServices.Gamer.SignedInGamers.Count; i++ )
+            for( int i = 0; i < Gamer.SignedInGamers.Count; i++ )
             {
                 // Second pass adds every gamer again with "[" appended and the same Live flag, so
                 // both lists end up twice as long as SignedInGamers.
-                if( ( (SignedInGamer)SignedInGamer.SignedInGamers[i] ).IsSignedInToLive )
+                if( SignedInGamer.SignedInGamers[i].IsSignedInToLive )
                 {
-                    signedInGamers.Add(     ( (SignedInGamer)SignedInGamer.SignedInGamers[i] ).Gamertag.ToString() + "[" );
+                    signedInGamers.Add(     SignedInGamer.SignedInGamers[i].Gamertag + "[" );
                     signedInGamersWithLive.Add( true );
                 }
                 else
                 {
-                    signedInGamers.Add(     ( (SignedInGamer)SignedInGamer.SignedInGamers[i] ).Gamertag.ToString() + "[" );
+                    signedInGamers.Add(     SignedInGamer.SignedInGamers[i].Gamertag + "[" );
                     signedInGamersWithLive.Add( false );
                 }
                 
                 // Counts every gamer in this pass, online or not, so after the call it equals
                 // totalSignedInGamers.
-                totalSignedInLiveGamers++;
+                totalGuestSlots++;
             }
 
             //all signed in gamers collected - no need to do this again
@@ -102,7 +102,7 @@ namespace norlaVo
         {
             // True only on frames where a 200 ms tick passed; it gates the stick but not the D-pad
             // or arrow keys, which move once per fresh press.
-            bool tempBool = false;
+            bool stickCanStep = false;
 
             // Holding the stick repeats at most once every 200 ms. The surplus is carried over
             // rather than zeroed, so a 216 ms frame leaves 16 ms toward the next step.
@@ -110,12 +110,12 @@ namespace norlaVo
             if (elapsedToggleTime > TimeSpan.FromMilliseconds(200))
             {
                 elapsedToggleTime -= TimeSpan.FromMilliseconds(200);
-                tempBool = true;
+                stickCanStep = true;
             }
             //scrolling through the alphabet one way
 
             if ((pad1.DPad.Right == ButtonState.Pressed && oldPad1.DPad.Right == ButtonState.Released
-                 && alphabetChoice < 37) || (pad1.ThumbSticks.Left.X > 0.2 && tempBool == true
+                 && alphabetChoice < 37) || (pad1.ThumbSticks.Left.X > 0.2 && stickCanStep
                  && alphabetChoice < 37) || (keyboard.IsKeyDown(Keys.Right) && oldKeyboard.IsKeyUp(Keys.Right)
                  && alphabetChoice < 37))
                     alphabetChoice++;
@@ -123,7 +123,7 @@ namespace norlaVo
             //scrolling through the alphabet the other way
 
             if ((pad1.DPad.Left == ButtonState.Pressed && oldPad1.DPad.Left == ButtonState.Released
-                 && alphabetChoice > 0 || (pad1.ThumbSticks.Left.X < -0.2 && tempBool == true
+                 && alphabetChoice > 0 || (pad1.ThumbSticks.Left.X < -0.2 && stickCanStep
                  && alphabetChoice > 0)) || (keyboard.IsKeyDown(Keys.Left) && oldKeyboard.IsKeyUp(Keys.Left)
                  && alphabetChoice > 0))
                     alphabetChoice--;
@@ -134,7 +134,7 @@ namespace norlaVo
             {
                 //quick safety check incase a player is careless and so no one dies
                 if (tempPlayerName.Count > 0)
-                    tempPlayerName.RemoveAt((tempPlayerName.Count) - 1);
+                    tempPlayerName.RemoveAt(tempPlayerName.Count - 1);
             }
 
             // Enter or A adds the character under alphabetChoice; countCharEntered is bumped on
@@ -305,7 +305,7 @@ namespace norlaVo
                         case 37:
                             //quick safety check for a player so no one dies
                             if (tempPlayerName.Count > 0)
-                                tempPlayerName.RemoveAt((tempPlayerName.Count) - 1);
+                                tempPlayerName.RemoveAt(tempPlayerName.Count - 1);
                             break;
                     }
                 }
@@ -316,7 +316,7 @@ namespace norlaVo
                     if ((tempPlayerName.Count > 9) && (alphabetChoice == 37))
                     {
                         if (tempPlayerName.Count > 0)
-                            tempPlayerName.RemoveAt((tempPlayerName.Count) - 1);
+                            tempPlayerName.RemoveAt(tempPlayerName.Count - 1);
                     }
                 }
             }
@@ -327,14 +327,10 @@ namespace norlaVo
         /// True if the text contains any listed word anywhere, in any letter case. It matches
         /// substrings, so a longer harmless word that contains one still counts as a match.
         /// </summary>
-        public static bool IsTypeBId(string Value)
+        public static bool IsOffensive(string text)
         {
-            bool isMatched = false;
-
             //Case Insensitive 
-            isMatched = Regex.IsMatch(Value, @"(shit|fuck|git|asshole|wank|jizz|cunt|kunt|sh1t|assh0le)", RegexOptions.IgnoreCase);
-
-            return isMatched;
+            return Regex.IsMatch(text, @"(shit|fuck|git|asshole|wank|jizz|cunt|kunt|sh1t|assh0le)", RegexOptions.IgnoreCase);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace norlaVo
         {
             // Lets the left thumbstick step the list at most once every 200 ms while held. The
             // D-pad and keyboard use press edges instead, so they move once per press.
-            bool canGoDownCongratsAlt;
+            bool stickCanStep;
             if (!collectedSignedInGamers)
             {
                 // Runs again after each end-of-level screen, because collectedSignedInGamers is
@@ -36,26 +36,26 @@ namespace norlaVo
                     countTimeToWait += 1;
                     if (countTimeToWait > 60)
                     {
-                        canGoDownCongratsAlt = false;
+                        stickCanStep = false;
 
                         elapsedToggleTime += gameTime.ElapsedGameTime;
                         if (elapsedToggleTime > TimeSpan.FromMilliseconds(200d))
                         {
                             elapsedToggleTime -= TimeSpan.FromMilliseconds(200d);
-                            canGoDownCongratsAlt = true;
+                            stickCanStep = true;
                         }
 
                         // The index is capped at one below the combined count of local and Live
                         // entries, so it always points at a row of the list.
                         if (((pad1.DPad.Down == ButtonState.Pressed && oldPad1.DPad.Down == ButtonState.Released)
-                         || (pad1.ThumbSticks.Left.Y < -0.2f && canGoDownCongratsAlt)
+                         || (pad1.ThumbSticks.Left.Y < -0.2f && stickCanStep)
                          || (keyboard.IsKeyDown(Keys.Down) && oldKeyboard.IsKeyUp(Keys.Down))
-                           ) && listOfGamersChoice < totalSignedInGamers + totalSignedInLiveGamers - 1)
+                           ) && listOfGamersChoice < totalSignedInGamers + totalGuestSlots - 1)
                         {
                             listOfGamersChoice += 1;
                         }
                         if (((pad1.DPad.Up == ButtonState.Pressed && oldPad1.DPad.Up == ButtonState.Released)
-                          || (pad1.ThumbSticks.Left.Y > 0.2f && canGoDownCongratsAlt)
+                          || (pad1.ThumbSticks.Left.Y > 0.2f && stickCanStep)
                           || (keyboard.IsKeyDown(Keys.Up) && oldKeyboard.IsKeyUp(Keys.Up))
                             ) && listOfGamersChoice > 0)
                         {
@@ -68,7 +68,7 @@ namespace norlaVo
                           || (keyboard.IsKeyDown(Keys.Enter) && oldKeyboard.IsKeyUp(Keys.Enter))
                             ) )
                         {
-                            for (int h = 0; h < (totalSignedInGamers + totalSignedInLiveGamers); h++)
+                            for (int h = 0; h < (totalSignedInGamers + totalGuestSlots); h++)
                             {
                                 //chosen
                                 if (listOfGamersChoice == h)
@@ -90,7 +90,7 @@ namespace norlaVo
                                         gettingGuestname = false;
                                         // Pushes h past the loop bound so the loop ends, the same
                                         // as a break.
-                                        h = totalSignedInGamers + totalSignedInLiveGamers;
+                                        h = totalSignedInGamers + totalGuestSlots;
                                     }
                                     else
                                     {
@@ -131,17 +131,17 @@ namespace norlaVo
                     {
                         // Joins the typed pieces into one string. If nothing was typed the result
                         // is empty and the name is just the profile name plus "]".
-                        string aString2 = "";
-                        foreach (string aString in tempPlayerName)
+                        string typedName = "";
+                        foreach (string letter in tempPlayerName)
                         {
-                            aString2 += aString;
+                            typedName += letter;
                         }
                         // Two names come from the guest entry. The online table gets the profile
                         // name plus "guest]", and the local table gets the profile name plus the
                         // typed letters plus "]". For example, profile "Sam" who types "ANN" gives
                         // "Samguest]" online and "SamANN]" locally.
                         playerNameGuest = playername + "guest]";
-                        playername = playername + aString2 + "]";
+                        playername = playername + typedName + "]";
 
                         gotPlayerName = true;
                         gettingGuestname = false;
@@ -763,13 +763,13 @@ namespace norlaVo
                 countTimeToWait += 1;
                 if (countTimeToWait > 100)
                 {
-                    canGoDownCongratsAlt = false;
+                    stickCanStep = false;
 
                     elapsedToggleTime += gameTime.ElapsedGameTime;
                     if (elapsedToggleTime > TimeSpan.FromMilliseconds(200d))
                     {
                         elapsedToggleTime -= TimeSpan.FromMilliseconds(200d);
-                        canGoDownCongratsAlt = true;
+                        stickCanStep = true;
                     }
 
                     // Cleared here so drawing can show the menu as active.
@@ -778,12 +778,12 @@ namespace norlaVo
                     // Choices run 0 = next level, 1 = retry, 2 = title, and the cursor stays
                     // within 0..2.
                     if ( ((pad1.DPad.Down == ButtonState.Pressed && oldPad1.DPad.Down == ButtonState.Released)
-                      || (pad1.ThumbSticks.Left.Y < -0.2f && canGoDownCongratsAlt && congratChoice < 2)
+                      || (pad1.ThumbSticks.Left.Y < -0.2f && stickCanStep && congratChoice < 2)
                       || (keyboard.IsKeyDown(Keys.Down) && oldKeyboard.IsKeyUp(Keys.Down) && congratChoice < 2)
                        ) && congratChoice < 2 
                         ) congratChoice++;
                     if (((pad1.DPad.Up == ButtonState.Pressed && oldPad1.DPad.Up == ButtonState.Released)
-                      || (pad1.ThumbSticks.Left.Y > 0.2f && canGoDownCongratsAlt && congratChoice > 0)
+                      || (pad1.ThumbSticks.Left.Y > 0.2f && stickCanStep && congratChoice > 0)
                       || (keyboard.IsKeyDown(Keys.Up) && oldKeyboard.IsKeyUp(Keys.Up) && congratChoice > 0)
                         ) && congratChoice > 0)
                     {
@@ -975,12 +975,12 @@ namespace norlaVo
             // Clears the frame to a fixed dark background before drawing the intro splash images.
             GraphicsDevice.Clear(new Color(13, 31, 4));
 
-            // The alpha is clamped to 0..255 before the byte cast, so fade values outside that
-            // range stay fully clear or fully solid instead of wrapping around.
-            spriteBatch.Draw(teamQuavifenTex, new Rectangle(300, 300, teamQuavifenTex.Width, teamQuavifenTex.Height), new Color((byte)255, (byte)255, (byte)255, (byte)MathHelper.Clamp(alphaColour, 0, 255)));
+            // The alpha is clamped to 0..255, so fade values outside that range stay fully clear
+            // or fully solid.
+            spriteBatch.Draw(teamQuavifenTex, new Rectangle(300, 300, teamQuavifenTex.Width, teamQuavifenTex.Height), new Color(255, 255, 255, MathHelper.Clamp(alphaColour, 0, 255)));
             // The "presents" image uses its own alpha, alphaColour2, so it can fade in separately
             // from the team logo.
-            spriteBatch.Draw(presentsTex, new Rectangle(490, 450, presentsTex.Width, presentsTex.Height), new Color((byte)255, (byte)255, (byte)255, (byte)MathHelper.Clamp(alphaColour2, 0, 255)));
+            spriteBatch.Draw(presentsTex, new Rectangle(490, 450, presentsTex.Width, presentsTex.Height), new Color(255, 255, 255, MathHelper.Clamp(alphaColour2, 0, 255)));
 
         
         }

@@ -104,7 +104,7 @@ namespace norlaVo
                 videoplayer.Resume();
             }
 
-            bool blah = false;
+            bool stickCanStep = false;
 
             elapsedToggleTime += gameTime.ElapsedGameTime;
             // The thumbstick moves the selection at most once every 200 ms. Subtracting rather
@@ -113,7 +113,7 @@ namespace norlaVo
             if (elapsedToggleTime > TimeSpan.FromMilliseconds(200))
             {
                 elapsedToggleTime -= TimeSpan.FromMilliseconds(200);
-                blah = true;
+                stickCanStep = true;
             }
 
 
@@ -122,13 +122,13 @@ namespace norlaVo
             // The menu indices run from 0 to 6, and the bounds checks stop the choice from leaving
             // that range.
             if (keyboard.IsKeyDown(Keys.Down) && oldKeyboard.IsKeyUp(Keys.Down) && menuChoice < 6
-                || pad1.ThumbSticks.Left.Y < -0.2f && blah && menuChoice < 6
+                || pad1.ThumbSticks.Left.Y < -0.2f && stickCanStep && menuChoice < 6
                 || (pad1.DPad.Down == ButtonState.Pressed && oldPad1.DPad.Down == ButtonState.Released
                 && menuChoice < 6))
                 menuChoice++;
 
             if (keyboard.IsKeyDown(Keys.Up) && oldKeyboard.IsKeyUp(Keys.Up) && menuChoice > 0
-                || pad1.ThumbSticks.Left.Y > 0.2f && blah && menuChoice > 0
+                || pad1.ThumbSticks.Left.Y > 0.2f && stickCanStep && menuChoice > 0
                 || (pad1.DPad.Up == ButtonState.Pressed && oldPad1.DPad.Up == ButtonState.Released
                 && menuChoice > 0))
                 menuChoice--;
@@ -257,26 +257,26 @@ namespace norlaVo
                 }
 
             }
-            bool blah = false;
+            bool stickCanStep = false;
 
             elapsedToggleTime += gameTime.ElapsedGameTime;
             if (elapsedToggleTime > TimeSpan.FromMilliseconds(200))
             {
                 elapsedToggleTime -= TimeSpan.FromMilliseconds(200);
-                blah = true;
+                stickCanStep = true;
             }
 
             lastWasTitle = false;
 
 
             if (keyboard.IsKeyDown(Keys.Down) && oldKeyboard.IsKeyUp(Keys.Down) && pauseChoice < 6
-                || pad1.ThumbSticks.Left.Y < -0.2f && blah && pauseChoice < 6
+                || pad1.ThumbSticks.Left.Y < -0.2f && stickCanStep && pauseChoice < 6
                 || (pad1.DPad.Down == ButtonState.Pressed && oldPad1.DPad.Down == ButtonState.Released
                 && pauseChoice < 6))
                 pauseChoice++;
 
             if (keyboard.IsKeyDown(Keys.Up) && oldKeyboard.IsKeyUp(Keys.Up) && pauseChoice > 0
-                || pad1.ThumbSticks.Left.Y > 0.2f && blah && pauseChoice > 0
+                || pad1.ThumbSticks.Left.Y > 0.2f && stickCanStep && pauseChoice > 0
                 || (pad1.DPad.Up == ButtonState.Pressed && oldPad1.DPad.Up == ButtonState.Released
                 && pauseChoice > 0))
                 pauseChoice--;
@@ -377,13 +377,13 @@ namespace norlaVo
         }
         private void updateLevelChoice(GameTime gameTime)
         {
-            bool blah = false;
+            bool stickCanStep = false;
 
             elapsedToggleTime += gameTime.ElapsedGameTime;
             if (elapsedToggleTime > TimeSpan.FromMilliseconds(200))
             {
                 elapsedToggleTime -= TimeSpan.FromMilliseconds(200);
-                blah = true;
+                stickCanStep = true;
             }
 
 
@@ -392,13 +392,13 @@ namespace norlaVo
             // Moving down is capped by both the number of levels built and the highest level
             // unlocked, so locked levels cannot be chosen.
             if (keyboard.IsKeyDown(Keys.Down) && oldKeyboard.IsKeyUp(Keys.Down) && levelChoice < noOfLevelsIveMade-1 && levelChoice < maxLevel-1
-                || pad1.ThumbSticks.Left.Y < -0.2f && blah && levelChoice < noOfLevelsIveMade-1 && levelChoice < maxLevel-1
+                || pad1.ThumbSticks.Left.Y < -0.2f && stickCanStep && levelChoice < noOfLevelsIveMade-1 && levelChoice < maxLevel-1
                 || (pad1.DPad.Down == ButtonState.Pressed && oldPad1.DPad.Down == ButtonState.Released
                 && levelChoice < noOfLevelsIveMade-1 && levelChoice < maxLevel-1))
                 levelChoice++;
 
             if (keyboard.IsKeyDown(Keys.Up) && oldKeyboard.IsKeyUp(Keys.Up) && levelChoice > 0
-                || pad1.ThumbSticks.Left.Y > 0.2f && blah && levelChoice > 0
+                || pad1.ThumbSticks.Left.Y > 0.2f && stickCanStep && levelChoice > 0
                 || (pad1.DPad.Up == ButtonState.Pressed && oldPad1.DPad.Up == ButtonState.Released
                 && levelChoice > 0))
                 levelChoice--;
@@ -431,7 +431,7 @@ namespace norlaVo
         }
         private void updateOptionsMenu(GameTime gameTime)
         {
-            bool blah = false;
+            bool stickCanStep = false;
 
             elapsedToggleTime += gameTime.ElapsedGameTime;
             
@@ -440,20 +440,20 @@ namespace norlaVo
             if (elapsedToggleTime > TimeSpan.FromMilliseconds(200))
             {
                 elapsedToggleTime -= TimeSpan.FromMilliseconds(200);
-                blah = true;
+                stickCanStep = true;
             }
 
 
 
 
             if (keyboard.IsKeyDown(Keys.Down) && oldKeyboard.IsKeyUp(Keys.Down) && optionsChoice < 6
-                || pad1.ThumbSticks.Left.Y < -0.2f && blah && optionsChoice < 6
+                || pad1.ThumbSticks.Left.Y < -0.2f && stickCanStep && optionsChoice < 6
                 || (pad1.DPad.Down == ButtonState.Pressed && oldPad1.DPad.Down == ButtonState.Released
                 && optionsChoice < 6))
                 optionsChoice++;
 
             if (keyboard.IsKeyDown(Keys.Up) && oldKeyboard.IsKeyUp(Keys.Up) && optionsChoice > 0
-                || pad1.ThumbSticks.Left.Y > 0.2f && blah && optionsChoice > 0
+                || pad1.ThumbSticks.Left.Y > 0.2f && stickCanStep && optionsChoice > 0
                 || (pad1.DPad.Up == ButtonState.Pressed && oldPad1.DPad.Up == ButtonState.Released
                 && optionsChoice > 0))
                 optionsChoice--;
@@ -536,24 +536,24 @@ namespace norlaVo
         }
         private void updateHiScore(GameTime gameTime)
         {
-            bool blah = false;
+            bool stickCanStep = false;
 
             elapsedToggleTime += gameTime.ElapsedGameTime;
             if (elapsedToggleTime > TimeSpan.FromMilliseconds(200))
             {
                 elapsedToggleTime -= TimeSpan.FromMilliseconds(200);
-                blah = true;
+                stickCanStep = true;
             }
 
             // This pages left and right through the per-level tables. The bound uses only the
             // number of levels built, so locked levels can still be viewed here.
             if (pad1.DPad.Right == ButtonState.Pressed && oldPad1.DPad.Right == ButtonState.Released
-                && hiScoreChoice < noOfLevelsIveMade-1 || pad1.ThumbSticks.Left.X > 0.2 && blah != false
+                && hiScoreChoice < noOfLevelsIveMade-1 || pad1.ThumbSticks.Left.X > 0.2 && stickCanStep
                 && hiScoreChoice < noOfLevelsIveMade-1 || (keyboard.IsKeyDown(Keys.Right) && oldKeyboard.IsKeyUp(Keys.Right)
                 && hiScoreChoice < noOfLevelsIveMade-1))
                 hiScoreChoice++;
             if (pad1.DPad.Left == ButtonState.Pressed && oldPad1.DPad.Left == ButtonState.Released
-                && hiScoreChoice > 0 || pad1.ThumbSticks.Left.X < -0.2 && blah != false
+                && hiScoreChoice > 0 || pad1.ThumbSticks.Left.X < -0.2 && stickCanStep
                 && hiScoreChoice > 0 || (keyboard.IsKeyDown(Keys.Left) && oldKeyboard.IsKeyUp(Keys.Left)
                 && hiScoreChoice > 0))
                 hiScoreChoice--;
@@ -718,7 +718,7 @@ namespace norlaVo
                                 nameFromGame.RemoveAt(9);
                                 scoreInGame.Insert(rank, scoreFromFile[i]);
                                 nameFromGame.Insert(rank, nameFromFile[i]);
-                                blah = "scores merged";
+                                mergeStatus = "scores merged";
                             }
                         }
                     }

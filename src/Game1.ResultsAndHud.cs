@@ -20,7 +20,7 @@ namespace norlaVo
 		/// These hold high scores, one per level. gameOver writes player.score into the played
 		/// level's one.
 		/// </summary>
-		public static int  oldHiScore=0, hiScore3 = 0, hiScore1=0, hiScore2=0, hiScore6=0, hiScore5=0, hiScore4=0, hiScore8=0, hiScore7=0, hiScore555=0;
+		public static int  oldHiScore=0, hiScore3 = 0, hiScore1=0, hiScore2=0, hiScore6=0, hiScore5=0, hiScore4=0, hiScore8=0, hiScore7=0;
 		public static bool musicIsOn = true;
 		public static bool isHit = false;
 		

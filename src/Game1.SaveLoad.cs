@@ -1,9 +1,6 @@
 using System;
 using System.IO;
 
-#if !WINDOWS_PHONE && !XBOX
-#endif
-
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework.Audio;
@@ -27,7 +24,6 @@ namespace norlaVo
                 if (storageDevice.IsConnected)
                 {
                     loadStatus = "found save device";
-                    bool fileExistsBool = false;
                     StorageContainer container = storageDevice.OpenContainer(containerName);
                     string filename = Path.Combine(container.Path, containerPathName);
                     if (File.Exists(filename))
@@ -48,7 +44,6 @@ namespace norlaVo
                         loadedHiScore4 = gameData.Score4;
                         loadedHiScore8 = gameData.Score8;
                         loadedHiScore7 = gameData.Score7;
-                        fileExistsBool = true;
                     }
                     container.Dispose();
 
@@ -131,7 +126,6 @@ namespace norlaVo
                             gameData.Score7 = hiScore7;
                             gameData.CurLev = maxLevel;
 
-                            // added
                             gameData.autoSaveState = autoSaveOn;
                             gameData.networkIsOnState = networkIsOn;
 
@@ -234,7 +228,6 @@ namespace norlaVo
                             gameData.Score7 = hiScore7;
                             gameData.CurLev = maxLevel;
 
-                            // added
                             gameData.autoSaveState = autoSaveOn;
                             gameData.networkIsOnState = networkIsOn;
 
@@ -384,7 +377,6 @@ namespace norlaVo
 
                         maxLevel = gameData.CurLev;
 
-                        // added
                         autoSaveOn = gameData.autoSaveState;
                         networkIsOn = gameData.networkIsOnState;
 
@@ -469,7 +461,6 @@ namespace norlaVo
 
                             maxLevel = gameData.CurLev;
 
-                            // added
                             autoSaveOn = gameData.autoSaveState;
                             networkIsOn = gameData.networkIsOnState;
 

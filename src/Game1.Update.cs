@@ -73,7 +73,7 @@ namespace norlaVo
                             }
                             catch
                             {
-                                networkHelper.message3 = "caught in sendscores";
+                                networkHelper.errorMessage = "caught in sendscores";
                             }
 
                             //reads and processes data
@@ -85,7 +85,7 @@ namespace norlaVo
                             {
                                 try
                                 {
-                                    networkHelper.message2 = "merge not in progress lets see if theres data available";
+                                    networkHelper.receiveStatus = "merge not in progress lets see if theres data available";
                                     while (localPlayer.IsDataAvailable)
                                     {
                                         try
@@ -158,20 +158,20 @@ namespace norlaVo
                                                         // exception.
                                                         try
                                                         {
-                                                            netScores1[i] = (packetReader.ReadInt32());
-                                                            netNames1[i] = (packetReader.ReadString());
-                                                            netScores2[i] = (packetReader.ReadInt32());
-                                                            netNames2[i] = (packetReader.ReadString());
-                                                            netScores3[i] =(packetReader.ReadInt32());
-                                                            netNames3[i] = (packetReader.ReadString());
-                                                            netScores4[i] = (packetReader.ReadInt32());
-                                                            netNames4[i] = (packetReader.ReadString());
-                                                            netScores5[i] = (packetReader.ReadInt32());
-                                                            netNames5[i] = (packetReader.ReadString());
-                                                            netScores6[i] = (packetReader.ReadInt32());
-                                                            netNames6[i] = (packetReader.ReadString());
-                                                            netScores7[i] = (packetReader.ReadInt32());
-                                                          netNames7[i] = (packetReader.ReadString());
+                                                            netScores1[i] = packetReader.ReadInt32();
+                                                            netNames1[i] = packetReader.ReadString();
+                                                            netScores2[i] = packetReader.ReadInt32();
+                                                            netNames2[i] = packetReader.ReadString();
+                                                            netScores3[i] = packetReader.ReadInt32();
+                                                            netNames3[i] = packetReader.ReadString();
+                                                            netScores4[i] = packetReader.ReadInt32();
+                                                            netNames4[i] = packetReader.ReadString();
+                                                            netScores5[i] = packetReader.ReadInt32();
+                                                            netNames5[i] = packetReader.ReadString();
+                                                            netScores6[i] = packetReader.ReadInt32();
+                                                            netNames6[i] = packetReader.ReadString();
+                                                            netScores7[i] = packetReader.ReadInt32();
+                                                            netNames7[i] = packetReader.ReadString();
 
                                                         }
                                                         catch
@@ -196,23 +196,23 @@ namespace norlaVo
                                                     // uses.
                                                     mergeStructVarToClassVar();
 
-                                                    networkHelper.message8 = "Received message: " + countRecieve;
+                                                    networkHelper.sessionStatus = "Received message: " + countRecieve;
                                                 }
                                                 catch
                                                 {
-                                                    networkHelper.message3 = "caught in !remotePlayer.IsLocal";
+                                                    networkHelper.errorMessage = "caught in !remotePlayer.IsLocal";
                                                 }
                                             }
                                         }
                                         catch //ReceiveData
                                         {
-                                            networkHelper.message3 = "caught just in while data available";
+                                            networkHelper.errorMessage = "caught just in while data available";
                                         }
                                     }
                                 }
                                 catch //data is available? && !mergeinproc
                                 {
-                                    networkHelper.message3 = "coaght just before is data available to recieve but after !mergeinprog";
+                                    networkHelper.errorMessage = "coaght just before is data available to recieve but after !mergeinprog";
                                 }
                             }
                         }
@@ -244,15 +244,15 @@ namespace norlaVo
                     if (networkHelper.session.IsHost)
                     {
                         if (networkHelper.session.RemoteGamers.Count > 0)
-                            networkHelper.message8 = "i am the host with: " + networkHelper.session.RemoteGamers.Count + "others connected";
+                            networkHelper.sessionStatus = "i am the host with: " + networkHelper.session.RemoteGamers.Count + "others connected";
                         else
-                            networkHelper.message8 = "i am the host but i'm not connected with anyone yet";
+                            networkHelper.sessionStatus = "i am the host but i'm not connected with anyone yet";
                     }
                     else if (networkHelper.session != null)
-                        networkHelper.message8 = "i'm not the host";
+                        networkHelper.sessionStatus = "i'm not the host";
                 }
                 else
-                    networkHelper.message8 = "i think i am null. " + networkHelper.message9;
+                    networkHelper.sessionStatus = "i think i am null. " + networkHelper.searchStatus;
                 justTurnedOff = true;
             }
             else
@@ -356,7 +356,6 @@ namespace norlaVo
             //aduio
                 audioEngine.Update();
 
-            KeyboardState kb = Keyboard.GetState();
             // Opening the Guide overlay during play pauses the game, like losing focus does.
             if (Guide.IsVisible && (state == StateOfGame.playing))
             {

@@ -407,10 +407,10 @@ namespace norlaVo
                 using FileStream saveFile = File.Open(filePath, FileMode.Create);
 
                 //allows game data to translate to characters 
-                XmlSerializer deserializer = new XmlSerializer(typeof(GameData));
+                XmlSerializer serializer = new XmlSerializer(typeof(GameData));
 
                 //takes game data and turns them into characters
-                deserializer.Serialize(saveFile, gameData);
+                serializer.Serialize(saveFile, gameData);
 
                 //close the file
                 saveFile.Close();
@@ -583,10 +583,10 @@ namespace norlaVo
                         using FileStream saveFile = File.Open(filePath, FileMode.Create);
 
                         //allows game data to translate to characters 
-                        XmlSerializer deserializer = new XmlSerializer(typeof(GameData));
+                        XmlSerializer serializer = new XmlSerializer(typeof(GameData));
 
                         //takes game data and turns them into characters
-                        deserializer.Serialize(saveFile, gameData);
+                        serializer.Serialize(saveFile, gameData);
 
                         //close the file
                         saveFile.Close();
@@ -722,10 +722,10 @@ namespace norlaVo
                         using FileStream saveFile = File.Open(filePath, FileMode.Create);
 
                         //allows game data to translate to characters 
-                        XmlSerializer deserializer = new XmlSerializer(typeof(GameData));
+                        XmlSerializer serializer = new XmlSerializer(typeof(GameData));
 
                         //takes game data and turns them into characters
-                        deserializer.Serialize(saveFile, gameData);
+                        serializer.Serialize(saveFile, gameData);
 
                         //close the file
                         saveFile.Close();
@@ -883,7 +883,7 @@ namespace norlaVo
                 if (mainDebugMode == true && networkHelper != null)
                 {
                     
-                    spriteBatch.DrawString(font, "debug for network:   " + networkHelper.message8, new Vector2(200, 10), Color.White);
+                    spriteBatch.DrawString(font, "debug for network:   " + networkHelper.sessionStatus, new Vector2(200, 10), Color.White);
                 }
             }
             catch
@@ -899,12 +899,12 @@ namespace norlaVo
                 {
                     if (philsDebugModeIsOn)
                     {
-                        drawText("blah = " + blah, Color.White, 30, 30);
+                        drawText("blah = " + mergeStatus, Color.White, 30, 30);
                     
 
-                        spriteBatch.DrawString(font, networkHelper.message2, new Vector2(30, 90), Color.White);
+                        spriteBatch.DrawString(font, networkHelper.receiveStatus, new Vector2(30, 90), Color.White);
 
-                        spriteBatch.DrawString(font, networkHelper.message3, new Vector2(30, 150), Color.White);
+                        spriteBatch.DrawString(font, networkHelper.errorMessage, new Vector2(30, 150), Color.White);
 
                         spriteBatch.DrawString(font, networkHelper.curStateOfNetPlay, new Vector2(600, 5), Color.White);
 
@@ -921,13 +921,13 @@ namespace norlaVo
                             spriteBatch.DrawString(font, "merge isn't in progress", new Vector2(10, 550), Color.White);
 
 
-                        spriteBatch.DrawString(font, networkHelper.message4, new Vector2(990, 10), Color.White);
+                        spriteBatch.DrawString(font, networkHelper.sendStatus, new Vector2(990, 10), Color.White);
 
                         if (frameOn == true)
                         {
-                            // This draws the title-safe texture stretched to a fixed 1280x720
-                            // area, whatever the actual back buffer size is.
-                            spriteBatch.Draw(titleSafeTex, new Rectangle(0, 0, 1280, 720), Color.White);
+                            // This draws the title-safe texture stretched over the screen size set
+                            // in the constructor.
+                            spriteBatch.Draw(titleSafeTex, new Rectangle(0, 0, screenWidth, screenHeight), Color.White);
                         }
                     }
                 }

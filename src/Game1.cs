@@ -47,9 +47,7 @@ namespace norlaVo
         int oldHiScore6 = 0;
         int oldHiScore5 = 0;
         int oldHiScore4 = 0;
-        int oldHiScore77 = 0;
         int oldHiScore7 = 0;
-        int oldHiScore555 = 0;
         int countTimeToWait = 0;
         public int loadedHiScore3 = 0;
         public int loadedHiScore1 = 0;
@@ -59,40 +57,40 @@ namespace norlaVo
         public int loadedHiScore4 = 0;
         public int loadedHiScore8 = 0;
         public int loadedHiScore7 = 0;
-        private Microsoft.Xna.Framework.Graphics.Texture2D titleTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D titleTex2;
-        private Microsoft.Xna.Framework.Graphics.Texture2D pausedTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D howToPlayTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D controlsTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D gameOverTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D hiScoreTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D congratsTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D titleMenuTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D pauseMenuTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D pauseScreenTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D optionScreenTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D optionsMenuTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D creditsTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D levelMenuTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D levelMenuChoiceTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D congratChoiceTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D crackerFrame;
-        private Microsoft.Xna.Framework.Graphics.Texture2D speedBoostTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D threeLevelsTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D completedTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D dontForgetSaveTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D yesOrNoTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D scoreTimeComboLivesTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D titleSafeTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D viewNetworkScores;
-        private Microsoft.Xna.Framework.Graphics.Texture2D viewLocalScoresText;
-        private Microsoft.Xna.Framework.Graphics.Texture2D backTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D deleteLastCharTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D teamQuavifenTex;
-        private Microsoft.Xna.Framework.Graphics.Texture2D presentsTex;
-        private Microsoft.Xna.Framework.Rectangle titleRect;
-        private Microsoft.Xna.Framework.Rectangle headderRect;
-        private Microsoft.Xna.Framework.Rectangle backRect;
+        private Texture2D titleTex;
+        private Texture2D titleTex2;
+        private Texture2D pausedTex;
+        private Texture2D howToPlayTex;
+        private Texture2D controlsTex;
+        private Texture2D gameOverTex;
+        private Texture2D hiScoreTex;
+        private Texture2D congratsTex;
+        private Texture2D titleMenuTex;
+        private Texture2D pauseMenuTex;
+        private Texture2D pauseScreenTex;
+        private Texture2D optionScreenTex;
+        private Texture2D optionsMenuTex;
+        private Texture2D creditsTex;
+        private Texture2D levelMenuTex;
+        private Texture2D levelMenuChoiceTex;
+        private Texture2D congratChoiceTex;
+        private Texture2D crackerFrame;
+        private Texture2D speedBoostTex;
+        private Texture2D threeLevelsTex;
+        private Texture2D completedTex;
+        private Texture2D dontForgetSaveTex;
+        private Texture2D yesOrNoTex;
+        private Texture2D scoreTimeComboLivesTex;
+        private Texture2D titleSafeTex;
+        private Texture2D viewNetworkScores;
+        private Texture2D viewLocalScoresText;
+        private Texture2D backTex;
+        private Texture2D deleteLastCharTex;
+        private Texture2D teamQuavifenTex;
+        private Texture2D presentsTex;
+        private Rectangle titleRect;
+        private Rectangle headderRect;
+        private Rectangle backRect;
         private GameData gameData;
         private NetGameData netGameData;
         private List<int> top10Scores3;
@@ -135,13 +133,13 @@ namespace norlaVo
         bool mainDebugMode = false;
         bool philsDebugModeIsOn = false;
         bool networkScores = false;
-        private Microsoft.Xna.Framework.Media.Video video2;
-        private Microsoft.Xna.Framework.Graphics.SpriteFont font;
-        private Microsoft.Xna.Framework.Graphics.SpriteFont font2;
-        private Microsoft.Xna.Framework.Graphics.SpriteFont font3;
-        private Microsoft.Xna.Framework.Graphics.SpriteFont font4;
-        private Microsoft.Xna.Framework.Graphics.SpriteFont font5;
-        private Microsoft.Xna.Framework.Graphics.SpriteFont font6;
+        private Video video2;
+        private SpriteFont font;
+        private SpriteFont font2;
+        private SpriteFont font3;
+        private SpriteFont font4;
+        private SpriteFont font5;
+        private SpriteFont font6;
         PacketReader packetReader = new PacketReader();
         bool somethingToSend = false;
         bool justTurnedOff = false;
@@ -156,12 +154,12 @@ namespace norlaVo
         bool isAguest = false;
         private bool canSaveToNetworkFile = false;
         int noOfLevelsIveMade = 7;
-        private Microsoft.Xna.Framework.PlayerIndex controllingPlayer = Microsoft.Xna.Framework.PlayerIndex.One;
+        private PlayerIndex controllingPlayer = PlayerIndex.One;
         private int countCharEntered = 0;
         private bool gettingGuestname = false;
         private int alphabetChoice = 0;
         private int totalSignedInGamers = 0;
-        private int totalSignedInLiveGamers = 0;
+        private int totalGuestSlots = 0;
         private int alphaColour = 255;
         private int alphaColour2 = 0;
         private string playername = "";
@@ -193,7 +191,7 @@ namespace norlaVo
         bool deviceChangedHooked = false;
         bool waitingMenu = true;
         bool autoSaveOn = false;
-        string blah="0";
+        string mergeStatus="0";
         string continueMessage = "";
         string rank = "";
         VideoPlayer videoplayer = new VideoPlayer();
@@ -204,7 +202,7 @@ namespace norlaVo
             Content.RootDirectory = "Content";
             graphics.PreferredBackBufferHeight = screenHeight;
             graphics.PreferredBackBufferWidth = screenWidth;
-            Components.Add(new Microsoft.Xna.Framework.GamerServices.GamerServicesComponent(this));
+            Components.Add(new GamerServicesComponent(this));
         }
 
         /// <summary>
@@ -238,7 +236,7 @@ namespace norlaVo
             // no retry happens here because isFirstRun is cleared below anyway.
             if (!loadGuideHasBeenCalled)
             {
-                if (!Microsoft.Xna.Framework.GamerServices.Guide.IsVisible && !operationPending)
+                if (!Guide.IsVisible && !operationPending)
                 {
                     // Set before the asynchronous call so that other code checking
                     // operationPending does not open a second Guide dialog while the selector is
@@ -248,7 +246,7 @@ namespace norlaVo
                     // FindStorageDevice runs asynchronously when the player picks a device, and
                     // "loadRequest" is passed as the async state so the callback can tell a load
                     // request from other requests.
-                    Microsoft.Xna.Framework.GamerServices.Guide.BeginShowStorageDeviceSelector(
+                    Guide.BeginShowStorageDeviceSelector(
                                 FindStorageDevice, "loadRequest");
                     loadGuideHasBeenCalled = true;
                 }
@@ -521,8 +519,8 @@ namespace norlaVo
             titleTex2 = Content.Load<Texture2D>("images/menus/titlechristmas2");
             // 800 is taller than the 720 back buffer set in the constructor, so the bottom 80
             // pixels of the title image fall off screen.
-            titleRect = new Rectangle(0, 0, 1280, 800);
-            headderRect = new Rectangle(0, 0, 1280, 164);
+            titleRect = new Rectangle(0, 0, screenWidth, 800);
+            headderRect = new Rectangle(0, 0, screenWidth, 164);
             teamQuavifenTex = Content.Load<Texture2D>("images/menus/aminalteam");
             presentsTex = Content.Load<Texture2D>("images/menus/presents");
             pausedTex = Content.Load<Texture2D>("images/menus/paused");

@@ -18,14 +18,14 @@ namespace norlaVo
         public NetworkSession session;
         public int countWhileInSession = 0;
 
-        // On-screen diagnostics. Message, message4, message9 and curStateOfNetPlay say what
-        // this class is doing; Game1 writes the others.
+        // On-screen diagnostics. Message, sendStatus, searchStatus and curStateOfNetPlay say
+        // what this class is doing; Game1 writes the others.
         public string Message = "";
-        public string message2 = "";
-        public string message3 = "";
-        public string message4 = "";
-        public string message8 = "";
-        public string message9 = "";
+        public string receiveStatus = "";
+        public string errorMessage = "";
+        public string sendStatus = "";
+        public string sessionStatus = "";
+        public string searchStatus = "";
         public string curStateOfNetPlay = "not in a session";
 
         // The search blocks for about half a second, so it runs off the game's thread. It gives
@@ -66,7 +66,7 @@ namespace norlaVo
                 findTask = Task.Run(() => FindAndJoin());
                 Message = "searching for a system link session";
                 curStateOfNetPlay = "searching";
-                message9 = "searching";
+                searchStatus = "searching";
                 return;
             }
             if (!findTask.IsCompleted)
@@ -78,14 +78,14 @@ namespace norlaVo
             {
                 Message = "search failed: " + finished.Exception.InnerException.Message;
                 curStateOfNetPlay = "search failed, waiting";
-                message9 = Message;
+                searchStatus = Message;
                 Game1.networkState = NetworkState.Searching;
             }
             else if (finished.Result == null)
             {
                 Message = "no session found, creating one";
                 curStateOfNetPlay = "creating";
-                message9 = "no session found";
+                searchStatus = "no session found";
                 Game1.networkState = NetworkState.CreateSession;
             }
             else
@@ -123,7 +123,7 @@ namespace norlaVo
             {
                 Message = "could not create a session: " + e.Message;
                 curStateOfNetPlay = "create failed, waiting";
-                message9 = Message;
+                searchStatus = Message;
                 Game1.networkState = NetworkState.Searching;
             }
         }
@@ -143,7 +143,7 @@ namespace norlaVo
                 session = null;
                 Message = "the session ended, searching again";
                 curStateOfNetPlay = "session ended";
-                message9 = "the session ended";
+                searchStatus = "the session ended";
                 Game1.networkState = NetworkState.SearchSession;
             }
         }
@@ -173,7 +173,7 @@ namespace norlaVo
                 }
                 session.LocalGamers[0].SendData(writer, SendDataOptions.None);
                 countSent++;
-                message4 = "scores sent: " + countSent;
+                sendStatus = "scores sent: " + countSent;
             }
             finally
             {

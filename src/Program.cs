@@ -1,7 +1,3 @@
-#region Using Statements
-
-#endregion
-
 namespace norlaVo
 {
 #if WINDOWS || XBOX
