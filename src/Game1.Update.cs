@@ -372,8 +372,8 @@ namespace norlaVo
                     {
                         gameOver();
                     }
-                    // Pausing with Start or Enter is allowed only while level1.countTimeMisc is 0.
-                    if (level1.countTimeMisc == 0)
+                    // Pausing with Start or Enter is allowed only while level1.hitTimer is 0.
+                    if (level1.hitTimer == 0)
                     {
                         // Edge detection compares against last frame's input, so holding the
                         // button toggles once and does not flicker every frame.

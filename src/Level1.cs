@@ -131,7 +131,7 @@ namespace norlaVo
         Rectangle thinTreesRect;
 
         // ints    
-        public int countTimeMisc;
+        public int hitTimer;
         /// <summary>
         /// Time bonus added to the score when the postbox is reached. It is set per level in
         /// SwitchLevel.
@@ -261,7 +261,7 @@ namespace norlaVo
             starRect = new Rectangle(0, 2000, 140, 140);
             // Scales the tree to 200 pixels wide while keeping its aspect ratio. The float
             // division keeps the fraction, so a 400x600 texture gives a height of 300.
-            treeRect = new Rectangle(50, 2000, 200, (int)(((float)tree.Height / (float)tree.Width) * 200));           
+            treeRect = new Rectangle(50, 2000, 200, (int)((float)tree.Height / tree.Width * 200));           
             
             camelRect = new Rectangle(0, 2000, camelTex.Width, camelTex.Height);
             cityRect = new Rectangle(0, 2000, cityTex.Width, cityTex.Height);
@@ -390,7 +390,7 @@ namespace norlaVo
             snowmanhap1Pos = new Vector2(220, 2000);
             postbox1Rect = new Rectangle(850, 2000, 70, (int)((float)postboxTex.Height / postboxTex.Width * 70));
             starRect = new Rectangle(0, 2000, 140, 140);
-            treeRect = new Rectangle(50, 2000, 200, (int)(((float)tree.Height / (float)tree.Width) * 200));           
+            treeRect = new Rectangle(50, 2000, 200, (int)((float)tree.Height / tree.Width * 200));           
             
             camelRect = new Rectangle(0, 2000, camelTex.Width, camelTex.Height);
             cityRect = new Rectangle(0, 2000, cityTex.Width, cityTex.Height);
@@ -517,9 +517,9 @@ namespace norlaVo
             {
                 // While isHit is set, this counts the frames of the hit pause. It is reset to 0 at
                 // respawn.
-                countTimeMisc++;
+                hitTimer++;
             }
-            if (intersectsWith3(player.PlayerRect, chainsawguy1.chainsawEnemyRect, player) == true)
+            if (intersectsWithEnemy(player.PlayerRect, chainsawguy1.chainsawEnemyRect, player) == true)
             {
                 // Records which side the player touched from. checkEnemyLedgeCollision turns this
                 // into the enemy's patrol direction once the hit ends.
@@ -531,7 +531,7 @@ namespace norlaVo
 
                 // isHit is raised only on the first frame of contact. Later frames of the same hit
                 // do not restart the timer or replay the sound.
-                if (countTimeMisc < 1) { Game1.isHit = true; }// players node to stop first
+                if (hitTimer < 1) { Game1.isHit = true; }// players node to stop first
 
                 isSnowballInMotion = false;
 
@@ -547,14 +547,14 @@ namespace norlaVo
                 player.isJumping = false;
                 player.canJump = false;
                 // play sound as it starts
-                if (Game1.isHit == true && countTimeMisc < 1)
+                if (Game1.isHit == true && hitTimer < 1)
                 {
                     soundBank.GetCue("chainsaw").Play();
                 }
             }            
 
             // no longer colliding with chainsaw thing, and timer reached , back to normal.
-            if (Game1.isHit == true && countTimeMisc > 200)
+            if (Game1.isHit == true && hitTimer > 200)
             {
                 soundBank.GetCue("start").Play();
                 player.lives--;
@@ -562,7 +562,7 @@ namespace norlaVo
                 player.Respawn(this);
                 chainsawguy1.chainsawEnemySpeed.X = 1f;
                 chainsawguy1.chainsawEnemySpeed.Y = 1f;
-                countTimeMisc = 0;
+                hitTimer = 0;
                 Game1.isHit = false;
 
                 // From level four on, scrolling restarts at the player's initial speed. Levels one
@@ -610,7 +610,7 @@ namespace norlaVo
             if (snowballs.Visible == true)
             {
                 // snowman collision with player                
-                if (intersectsWith6(player.PlayerRect, snowballs.spriteRect) == true)
+                if (intersectsWithSnowball(player.PlayerRect, snowballs.spriteRect) == true)
                 {
                    // if player is not dead, 
                     if (Game1.isHit == false)
@@ -620,7 +620,7 @@ namespace norlaVo
                         player.score -= 200;
                         player.Respawn(this);
                         chainsawguy1.chainsawEnemySpeed.X = 1f;
-                        countTimeMisc = 0;
+                        hitTimer = 0;
                         Game1.isHit = false;
                         isSnowballInMotion = false;
                         snowballs.spriteRect.X = chainsawguy1.chainsawEnemyRect.X + 20;
@@ -630,7 +630,7 @@ namespace norlaVo
             }
 
             // postbox intersecting with player
-            if (intersectsWith5(player.playerRect, postbox1Rect, player) == true)
+            if (intersectsWithPostbox(player.playerRect, postbox1Rect, player) == true)
             {
                 soundBank.GetCue("end").Play();
                 state = StateOfGame.congrats;
@@ -668,7 +668,7 @@ namespace norlaVo
             {
 
                 // follows the snow ledges
-                if (intersectsWith2(chainsawguy1.chainsawEnemyRect, ledge[i].spriteRect) == true)
+                if (intersectsWithLedge(chainsawguy1.chainsawEnemyRect, ledge[i].spriteRect) == true)
                 {
                     if (!Game1.isHit)
                     {
@@ -696,7 +696,7 @@ namespace norlaVo
         /// <param name="r1"></param>
         /// <param name="r2"></param>
         /// <returns></returns>
-        public bool intersectsWith2(Rectangle r1, Rectangle r2)
+        public bool intersectsWithLedge(Rectangle r1, Rectangle r2)
         {
             if (r1.Left < r2.Right && r1.Right > r2.Left)
             {
@@ -727,7 +727,7 @@ namespace norlaVo
         /// <param name="r2"></param>
         /// <param name="player"></param>
         /// <returns></returns>
-        public bool intersectsWith3(Rectangle r1, Rectangle r2, Player player)
+        public bool intersectsWithEnemy(Rectangle r1, Rectangle r2, Player player)
         {
             int playerOffsetX;// if player left or right
             if (player.left)
@@ -752,7 +752,7 @@ namespace norlaVo
         /// <param name="r2"></param>
         /// <param name="player"></param>
         /// <returns></returns>
-        public bool intersectsWith5(Rectangle r1, Rectangle r2, Player player)
+        public bool intersectsWithPostbox(Rectangle r1, Rectangle r2, Player player)
         {
             int playerOffsetX;// if player left or right
             if (player.left)
@@ -776,7 +776,7 @@ namespace norlaVo
         /// <param name="r1"></param>
         /// <param name="r2"></param>
         /// <returns></returns>
-        public bool intersectsWith4(Rectangle r1, Rectangle r2)
+        public bool intersectsWithBell(Rectangle r1, Rectangle r2)
         {
             //bells are scrolling and the player, needs playeroffset on the right.
             int playerOffsetX = 20;
@@ -791,12 +791,12 @@ namespace norlaVo
         }
 
         /// <summary>
-        /// Checks snowman collides with player.
+        /// Checks snowball collides with player.
         /// </summary>
         /// <param name="r1"></param>
         /// <param name="r2"></param>
         /// <returns></returns>
-        public bool intersectsWith6(Rectangle r1, Rectangle r2)
+        public bool intersectsWithSnowball(Rectangle r1, Rectangle r2)
         {
             //bells are scrolling and the player, needs playeroffset on the right.
             int playerOffsetX = 20;
@@ -867,7 +867,7 @@ namespace norlaVo
                 // or they would score again.
                 if (bells[i].Visible == true)// intersectswith takes already steeped on values. must run on visible only
                 {
-                    if (intersectsWith4(player.playerRect, bells[i].spriteRect))
+                    if (intersectsWithBell(player.playerRect, bells[i].spriteRect))
                     {
                         // linked
                         bells[i].Visible = false;
@@ -998,20 +998,20 @@ namespace norlaVo
 
             // The ground texture is tiled in 1024-pixel steps, six copies covering 6144 pixels.
             // This assumes the texture is 1024 wide. Any other width would leave gaps or overlaps.
-            spriteBatch.Draw(snowBackgroundTex, new Rectangle(((int)snowBackgroundPos.X + 1024),
+            spriteBatch.Draw(snowBackgroundTex, new Rectangle((int)snowBackgroundPos.X + 1024,
                             (int)snowBackgroundPos.Y, snowBackgroundTex.Width, snowBackgroundTex.Height), Color.White);
 
 
-            spriteBatch.Draw(snowBackgroundTex, new Rectangle(((int)snowBackgroundPos.X + 2048),
+            spriteBatch.Draw(snowBackgroundTex, new Rectangle((int)snowBackgroundPos.X + 2048,
                                         (int)snowBackgroundPos.Y, snowBackgroundTex.Width, snowBackgroundTex.Height), Color.White);
 
-            spriteBatch.Draw(snowBackgroundTex, new Rectangle(((int)snowBackgroundPos.X + 3072),
+            spriteBatch.Draw(snowBackgroundTex, new Rectangle((int)snowBackgroundPos.X + 3072,
                                        (int)snowBackgroundPos.Y, snowBackgroundTex.Width, snowBackgroundTex.Height), Color.White);
 
-            spriteBatch.Draw(snowBackgroundTex, new Rectangle(((int)snowBackgroundPos.X + 4096),
+            spriteBatch.Draw(snowBackgroundTex, new Rectangle((int)snowBackgroundPos.X + 4096,
                                         (int)snowBackgroundPos.Y, snowBackgroundTex.Width, snowBackgroundTex.Height), Color.White);
 
-            spriteBatch.Draw(snowBackgroundTex, new Rectangle(((int)snowBackgroundPos.X + 5120),
+            spriteBatch.Draw(snowBackgroundTex, new Rectangle((int)snowBackgroundPos.X + 5120,
                                         (int)snowBackgroundPos.Y, snowBackgroundTex.Width, snowBackgroundTex.Height), Color.White);
 
 
@@ -1437,8 +1437,8 @@ namespace norlaVo
 
             treeRect.X = 740;
             treeRect.Y = 450;
-            treeRect.Width = (int)(tree.Width / 4);
-            treeRect.Height = (int)(tree.Height / 4);
+            treeRect.Width = tree.Width / 4;
+            treeRect.Height = tree.Height / 4;
 
             tree2MattRect = new Rectangle(200, 400, tree2MattTex.Width / 2, tree2MattTex.Height / 2);        
         }
@@ -1715,7 +1715,7 @@ namespace norlaVo
             postbox1Rect = new Rectangle(950, 40, 70, (int)((float)postboxTex.Height / postboxTex.Width * 70));
 
             starRect = new Rectangle(100, 70, 140, 140);
-            treeRect = new Rectangle(50, 290, 200, (int)(((float)tree.Height / (float)tree.Width) * 200));
+            treeRect = new Rectangle(50, 290, 200, (int)((float)tree.Height / tree.Width * 200));
            
         }
 
@@ -2671,8 +2671,8 @@ namespace norlaVo
 
             myCottageRect.X = 900;
             myCottageRect.Y = 310;
-            myCottageRect.Width = (int)myCottageTex.Width;
-            myCottageRect.Height = (int)myCottageTex.Height;
+            myCottageRect.Width = myCottageTex.Width;
+            myCottageRect.Height = myCottageTex.Height;
 
             thinTreesRect.X = 1600;
             thinTreesRect.Y = 400;

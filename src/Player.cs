@@ -34,7 +34,7 @@ namespace norlaVo
         int playerInitialSpeedY = 1;
 
         public int score = 0;
-        int countTimeMisc = 0;
+        int fallTimer = 0;
         public int lives;
 
         public bool canJump = false;
@@ -175,7 +175,7 @@ namespace norlaVo
 
             // Counts only the press edge against oldPad1, which CheckRectMove stores every
             // frame, hit or not.
-            if ((pad1.Buttons.Y == ButtonState.Pressed && oldPad1.Buttons.Y == ButtonState.Released))
+            if (pad1.Buttons.Y == ButtonState.Pressed && oldPad1.Buttons.Y == ButtonState.Released)
                 isMatt = !isMatt;
 
             if (!idle)
@@ -291,13 +291,13 @@ namespace norlaVo
 					// Starting at 1 shows the next walk step sooner after a jump.
 					countForFrames = 1;
                 }
-                if (keyboard.IsKeyDown(Keys.Left) || pad1.DPad.Left == ButtonState.Pressed || (pad1.ThumbSticks.Left.X < -0.1f))
+                if (keyboard.IsKeyDown(Keys.Left) || pad1.DPad.Left == ButtonState.Pressed || pad1.ThumbSticks.Left.X < -0.1f)
                 {
                     playerRect.X -= (int)speed.X;
                     left = true;
                     idle = false;
                 }
-                if (keyboard.IsKeyDown(Keys.Right) || pad1.DPad.Right == ButtonState.Pressed || (pad1.ThumbSticks.Left.X > 0.1f))
+                if (keyboard.IsKeyDown(Keys.Right) || pad1.DPad.Right == ButtonState.Pressed || pad1.ThumbSticks.Left.X > 0.1f)
                 {
                     playerRect.X += (int)speed.X;
                     left = false;
@@ -502,18 +502,18 @@ namespace norlaVo
 				//falling off the bottom of the map
                 if (playerRect.Y > screenHeight)
                 {
-                    if (countTimeMisc < 1)
+                    if (fallTimer < 1)
                         soundBank.GetCue("die").Play();
 
-                    countTimeMisc++;
+                    fallTimer++;
 
-                    if (countTimeMisc > 200)
+                    if (fallTimer > 200)
                     {
                         lives = lives - 1;
                         score = score - 200;
                         Respawn(level1);
                         died = true;
-                        countTimeMisc = 0;
+                        fallTimer = 0;
                         soundBank.GetCue("start").Play();
                         
                         
