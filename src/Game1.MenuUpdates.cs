@@ -351,7 +351,7 @@ namespace norlaVo
                 if (pad1.Buttons.B == ButtonState.Pressed && oldPad1.Buttons.B == ButtonState.Released)
                 {
                     countTimeToWait = 0;
-                    state = oldstate2;
+                    state = deviceChangeReturnState;
                 }
 
             }

@@ -487,9 +487,9 @@ namespace norlaVo
                     if (state != StateOfGame.changeInDevice)
                     {
                         if (state != StateOfGame.playing)
-                            oldstate2 = state;
+                            deviceChangeReturnState = state;
                         else
-                            oldstate2 = StateOfGame.paused;
+                            deviceChangeReturnState = StateOfGame.paused;
                     }
                     // Autosave is turned off because there is no device to write to until the
                     // player picks one again.

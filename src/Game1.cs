@@ -18,7 +18,7 @@ namespace norlaVo
         List<bool> signedInGamersWithLive;
         StorageDevice storageDevice;
         StateOfGame oldstate;
-        StateOfGame oldstate2;
+        StateOfGame deviceChangeReturnState;
         public StateOfGame state = StateOfGame.quavifen;
         GraphicsDeviceManager graphics;
         SpriteBatch spriteBatch;
@@ -133,7 +133,7 @@ namespace norlaVo
         bool mainDebugMode = false;
         bool philsDebugModeIsOn = false;
         bool networkScores = false;
-        private Video video2;
+        private Video titleVideo;
         private SpriteFont font;
         private SpriteFont font2;
         private SpriteFont font3;
@@ -548,7 +548,7 @@ namespace norlaVo
             viewLocalScoresText = Content.Load<Texture2D>("images/menus/viewlocalscores");
             viewNetworkScores = Content.Load<Texture2D>("images/menus/viewnetworkscores");
             deleteLastCharTex = Content.Load<Texture2D>("images/menus/deletelastchar");
-            video2 = Content.Load<Video>("video/am11");
+            titleVideo = Content.Load<Video>("video/am11");
             controlsTex = Content.Load<Texture2D>("images/menus/controls");
             backTex = Content.Load<Texture2D>("images/menus/back");
             // Anchored at a fixed point (850, 600) and sized to the texture, so replacing the back
@@ -557,7 +557,7 @@ namespace norlaVo
             
             // The splash video starts muted and looping as soon as content loads. It keeps looping
             // until something stops it, and its audio never competes with the XACT music.
-            videoplayer.Play(video2);
+            videoplayer.Play(titleVideo);
                 videoplayer.IsMuted = true;
                 videoplayer.IsLooped = true;
 
