@@ -19,15 +19,15 @@ namespace norlaVo
         {
             NetworkGamer remotePlayer;
 
-            // justTurnedOff is a latch meaning "networking ran last frame". On the first frame
-            // with networking on and Gold present, it forces a fresh search. When networking goes
-            // off, the else branch uses it to tear down exactly once.
+            // networkRanLastFrame is a latch. On the first frame with networking on and Gold
+            // present, it forces a fresh search. When networking goes off, the else branch uses it
+            // to tear down exactly once.
             if (networkIsOn && someoneHasGold)
             {
-                if (!justTurnedOff)
+                if (!networkRanLastFrame)
                 {
                     networkState = NetworkState.SearchSession;
-                    justTurnedOff = true;
+                    networkRanLastFrame = true;
                 }
 
                 switch (networkState)
@@ -253,16 +253,16 @@ namespace norlaVo
                 }
                 else
                     networkHelper.sessionStatus = "i think i am null. " + networkHelper.searchStatus;
-                justTurnedOff = true;
+                networkRanLastFrame = true;
             }
             else
             {
                 // This runs only on the first frame after networking stops. It ends the session
                 // and replaces the helper, so the next switch-on starts from a clean NetworkHelper
                 // and a new search.
-                if (justTurnedOff)
+                if (networkRanLastFrame)
                 {
-                    justTurnedOff = false;
+                    networkRanLastFrame = false;
                     networkHelper.stopSession();
                     networkHelper = new NetworkHelper();
                 }

@@ -142,7 +142,7 @@ namespace norlaVo
         private SpriteFont font6;
         PacketReader packetReader = new PacketReader();
         bool somethingToSend = false;
-        bool justTurnedOff = false;
+        bool networkRanLastFrame = false;
         TimeSpan elapsedTime = TimeSpan.Zero;
         TimeSpan elapsedStartTime = TimeSpan.Zero;
         TimeSpan elapsedToggleTime = TimeSpan.Zero;
